@@ -1,0 +1,6 @@
+public sealed class ClientInfo {
+    private string clientId;
+    private string clientName;
+    private string clientVersion;
+    private string machineCode;
+}

@@ -1,0 +1,3 @@
+public static partial class ConfigStrings {
+    public static string defaultName = StringLookup.Get(1894696571);
+}

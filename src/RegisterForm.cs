@@ -1,0 +1,325 @@
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Security;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using LiveTranslator.Models;
+
+public sealed partial class RegisterForm : Form
+{
+    private readonly HttpClient httpClient;
+    private string currentEmail;
+    private System.Threading.CancellationTokenSource countdownCts;
+    private System.ComponentModel.IContainer components;
+    private GroupBox groupBox1;
+    private ReaLTaiizor.Controls.AloneTextBox txtPassword;
+    private Label label1;
+    private ReaLTaiizor.Controls.AloneTextBox txtUserName;
+    private Label label2;
+    private ReaLTaiizor.Controls.AirButton btnSendCode;
+    private ReaLTaiizor.Controls.AloneTextBox txtEmail;
+    private Label label3;
+    private ReaLTaiizor.Controls.AloneTextBox txtInfo;
+    private Label label4;
+    private ReaLTaiizor.Controls.AloneTextBox txtConfirmPassword;
+    private Label label5;
+    private ReaLTaiizor.Controls.AirCheckBox checkBox1;
+    private Label label6;
+    private ReaLTaiizor.Controls.AloneTextBox txtExtra4;
+    private ReaLTaiizor.Controls.AloneTextBox txtExtra3;
+    private ReaLTaiizor.Controls.AloneTextBox txtExtra2;
+    private ReaLTaiizor.Controls.AloneTextBox txtExtra1;
+    private Button button1;
+    private ReaLTaiizor.Controls.AloneTextBox txtCode;
+
+    public RegisterForm()
+    {
+        this.zd();
+        this.zc();
+
+        // One client serves every request from this form, so the per-request headers below are
+        // replaced on its shared default headers, not on each message.
+        httpClient = new HttpClient(new HttpClientHandler
+        {
+            ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) =>
+            {
+                // Accepts a server certificate only when the platform reported no policy errors at
+                // all.
+                return policyErrors == SslPolicyErrors.None;
+            }
+        });
+        // Relative request paths used below resolve against this base address.
+        httpClient.BaseAddress = new Uri(ConfigStrings.defaultName);
+        httpClient.DefaultRequestHeaders.Accept.Clear();
+        httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(StringLookup.mz(1894692787)));
+    }
+
+    public sealed class ApiResponse
+    {
+        public string status { get; set; }
+        public string message { get; set; }
+    }
+
+    /// <summary>
+    /// Validates the address locally before any network call; the check is only a substring test,
+    /// not full address validation.
+    /// </summary>
+    private async void OnSendCode(object sender, EventArgs e)
+    {
+        string email = txtEmail.Text.Trim();
+
+        if (string.IsNullOrWhiteSpace(email))
+        {
+            MessageBox.Show(StringLookup.mz(1894701612), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        if (!email.Contains(StringLookup.mz(1894701575)))
+        {
+            MessageBox.Show(StringLookup.mz(1894701583), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        // The address that had a code sent is kept, but registration rereads the text box, so an
+        // edit after sending is what gets verified.
+        currentEmail = email;
+
+        await SendCodeAsync(email);
+    }
+
+    /// <summary>
+    /// Runs the single-letter startup routine once the form raises this event; async void, so an
+    /// exception thrown after the await is not caught here.
+    /// </summary>
+    private async void OnStartup(object sender, EventArgs e)
+    {
+        await apf();
+    }
+
+    private async Task RegisterAsync()
+    {
+        string userName = txtUserName.Text.Trim();
+        string password = txtPassword.Text.Trim();
+        string productName = RuntimeConstants.ga();
+        string confirmPassword = txtConfirmPassword.Text.Trim();
+        string info = txtInfo.Text.Trim();
+        string email = txtEmail.Text.Trim();
+        string extra1 = txtExtra1.Text.Trim();
+        string extra2 = txtExtra2.Text.Trim();
+        string extra3 = txtExtra3.Text.Trim();
+        string extra4 = txtExtra4.Text.Trim();
+        string code = txtCode.Text.Trim();
+
+        if (string.IsNullOrWhiteSpace(userName))
+        {
+            MessageBox.Show(LocalizedStrings.alk(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        if (string.IsNullOrWhiteSpace(password))
+        {
+            MessageBox.Show(LocalizedStrings.ali(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        // Both fields are trimmed before comparison, so entries that differ only in surrounding
+        // spaces still match.
+        if (password != confirmPassword)
+        {
+            MessageBox.Show(LocalizedStrings.alf(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        if (string.IsNullOrWhiteSpace(email))
+        {
+            MessageBox.Show(StringLookup.mz(1894701612), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        if (string.IsNullOrWhiteSpace(code))
+        {
+            MessageBox.Show(StringLookup.mz(1894702074), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        // The emailed code is checked on the server before the account is submitted; any failure
+        // there, including a network error, stops registration here.
+        bool isCodeValid = await VerifyCodeAsync(email, code);
+
+        if (!isCodeValid)
+        {
+            MessageBox.Show(StringLookup.mz(1894702039), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
+        // Field order here defines the serialized order of the registration payload and must stay
+        // aligned with the record's type parameters.
+        ActivationRecord<string, string, string, string, string, string, string, string, string> record = new ActivationRecord<string, string, string, string, string, string, string, string, string>(
+            userName,
+            password,
+            productName,
+            info,
+            email,
+            extra1,
+            extra2,
+            extra3,
+            extra4
+        );
+
+        try
+        {
+            var content = new StringContent(JsonConvert.SerializeObject(record), Encoding.UTF8, StringLookup.mz(1894692787));
+            // Unix seconds in UTC, e.g. 1700000000, taken just before the request so it reflects
+            // the send time.
+            string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
+
+            // The key and timestamp are default headers, and Add appends a value rather than
+            // replacing it, so old values are cleared first; otherwise a second request would
+            // carry two timestamps.
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            {
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+            }
+
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
+            var response = await httpClient.PostAsync(ConfigStrings.adn(), content);
+
+            if (response.IsSuccessStatusCode)
+            {
+                var responseContent = await response.Content.ReadAsStringAsync();
+                // If the body is empty or JSON null, result is null and reading its ids throws,
+                // which the catch below reports as a failure after the success message.
+                var result = JsonConvert.DeserializeObject<UserInfo2>(responseContent);
+                MessageBox.Show(LocalizedStrings.alj(), LocalizedStrings.alg(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                var customSettings = new LiveTranslator.Models.UserInfo
+                {
+                    UserId = result.user_id,
+                    UserGuid = result.user_guid,
+                    ProductName = RuntimeConstants.ga(),
+                    ProductVersion = RuntimeConstants.gb(),
+                    Conn = string.Empty
+                };
+                // The returned ids are stored only after a successful response; a failed
+                // registration leaves the saved session untouched.
+                SessionContext.aby(customSettings);
+
+                // Setting OK before closing lets the caller that opened this form as a dialog tell
+                // success from cancellation.
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            else
+            {
+                var responseContent = await response.Content.ReadAsStringAsync();
+                // Error bodies are expected in the ErrorResponse shape; a body that parses to null
+                // makes result.error throw into the catch.
+                var result = JsonConvert.DeserializeObject<ErrorResponse>(responseContent);
+                MessageBox.Show(LocalizedStrings.alh() + StringLookup.mz(1894702002) + result.error, LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(LocalizedStrings.alh() + StringLookup.mz(1894692261) + ex.Message, LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
+    /// <summary>
+    /// Releases designer components; the HttpClient is not disposed here.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (this.components != null))
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private async Task SendCodeAsync(string email)
+    {
+        try
+        {
+            var content = new StringContent(JsonConvert.SerializeObject(new EmailBox<string>(email)), Encoding.UTF8, StringLookup.mz(1894692787));
+            string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
+
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            {
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+            }
+
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
+            var response = await httpClient.PostAsync(StringLookup.mz(1894701775), content);
+
+            // The body is read before the status check so both branches can parse the same
+            // ApiResponse text.
+            var responseContent = await response.Content.ReadAsStringAsync();
+
+            if (response.IsSuccessStatusCode)
+            {
+                var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
+                MessageBox.Show(result.message, StringLookup.mz(1894701732), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // Called only after the server accepts the send request, so a failed send leaves
+                // the control state unchanged.
+                zc(70);
+            }
+            else
+            {
+                var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
+                MessageBox.Show(StringLookup.mz(1894701715) + result.message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(StringLookup.mz(1894701696) + ex.Message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
+    /// <summary>
+    /// Returns true only on a success status whose status field equals the expected value; every
+    /// error path shows a message and returns false.
+    /// </summary>
+    private async Task<bool> VerifyCodeAsync(string email, string code)
+    {
+        try
+        {
+            var content = new StringContent(JsonConvert.SerializeObject(new EmailCodePair<string, string>(email, code)), Encoding.UTF8, StringLookup.mz(1894692787));
+            string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
+
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            {
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+            }
+
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
+            var response = await httpClient.PostAsync(StringLookup.mz(1894701693), content);
+            var responseContent = await response.Content.ReadAsStringAsync();
+
+            if (response.IsSuccessStatusCode)
+            {
+                var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
+                // A success status alone is not enough; the body's status must match as well.
+                return result.status == StringLookup.mz(1894701648);
+            }
+            else
+            {
+                var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
+                MessageBox.Show(StringLookup.mz(1894701634) + result.message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(StringLookup.mz(1894701631) + ex.Message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,527 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Net.WebSockets;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using Concentus.Oggfile;
+using Concentus.Structs;
+using Google.Protobuf;
+using NAudio.Wave;
+using Newtonsoft.Json.Linq;
+using PortAudioSharp;
+using Data.Speech.Ast;
+using Data.Speech.Common;
+using Data.Speech.Understanding;
+using EventType = Data.Speech.Event.Type;
+
+/// <summary>
+/// Live翻译器类，用于处理翻译会话和管理连接
+/// </summary>
+public sealed partial class SpeechTranslator
+{
+    public delegate void ProgressCallback(object sender, ProgressEventArgs e);
+
+    private ProgressCallback _progressCallback;
+    private Action<int, int, int, string, decimal, int> sendLangTypeCallback;
+    private int _currency, _userSrcLangType;
+    private OpusDecoder _opusDecoder;
+    private readonly BlockingCollection<string> _usageResponses = new();
+    private readonly CancellationTokenSource _cancellationTokenSource = new();
+    private string logRootPath = StoragePaths.DataDirectory;
+    private ClientWebSocket webSocketClient = new();
+
+    // 用于在线程之间传递音频数据队列
+    private BlockingCollection<TranslateResponse> _teResponses = new();
+    private BlockingCollection<MemoryStream> _tssResponses = new();
+    private MemoryStream _tssMem = new();
+
+    // 音频播放相关
+    public bool SessionEnded;
+    private WaveOutEvent _waveOut;
+    private BufferedWaveProvider _bufWaveProvider;
+    private StreamParameters _streamParameters;
+    private PortAudioSharp.Stream _audioStream;
+
+    // 音频设备选择
+    private bool _audioSelect = true;
+
+    // 其他用于日常日志记录与播放状态的控制
+    private bool _tts;
+    private bool _liveInput;
+    private Stopwatch _te_log_t;
+    private System.Timers.Timer UsageTimer;
+    private StringBuilder _textFinalSrc = new();
+    private StringBuilder _textFinalDest = new();
+    private MemoryStream _ttsWholeMem = new();
+
+    /// <summary>
+    /// SpeechTranslator 构造函数
+    /// </summary>
+    /// <param name="audioOutput">音频输入设备名称</param>
+    /// <param name="deviceName">原声道播放设备名称</param>
+    /// <param name="tts">是否启用语音播放</param>
+    /// <param name="subtitles">是否启用翻译字幕</param>
+    /// <param name="liveInput">是否使用实时音频输入</param>
+    public SpeechTranslator(string audioOutput, string deviceName, bool tts = false, bool subtitles = true, bool liveInput = false)
+    {
+        _tts = tts;
+        _audioSelect = subtitles;
+        _liveInput = liveInput;
+
+        // 创建日志文件夹
+        CreateLogsFolder();
+        Initialize();
+
+        // 初始化 PortAudio 用于麦克风输入
+        PortAudio.Initialize();
+        int inputDeviceIndex = -1;
+        for (int i = 0; i < PortAudio.DeviceCount; i++)
+        {
+            if (PortAudio.GetDeviceInfo(i).name == audioOutput)
+            {
+                inputDeviceIndex = i;
+                break;
+            }
+        }
+        var inputDeviceInfo = PortAudio.GetDeviceInfo(inputDeviceIndex);
+        Console.WriteLine(StringLookup.Get(1894702345) + inputDeviceIndex + StringLookup.Get(1894702831) + inputDeviceInfo.name + StringLookup.Get(1894693162));
+        _streamParameters = new StreamParameters
+        {
+            device = inputDeviceIndex,
+            channelCount = 1,
+            sampleFormat = SampleFormat.Float32,
+            suggestedLatency = inputDeviceInfo.defaultLowInputLatency,
+            hostApiSpecificStreamInfo = IntPtr.Zero
+        };
+
+        // 初始化 WaveOut 用于音频播放
+        var nDevIdx = -1;
+        for (var nLp = 0; nLp < WaveOut.DeviceCount; nLp++)
+        {
+            var devCaps = WaveOut.GetCapabilities(nLp);
+            if (devCaps.ProductName == deviceName)
+            {
+                nDevIdx = nLp;
+                var test = WaveOut.GetCapabilities(nDevIdx);
+                Console.WriteLine(test.ProductName);
+                break;
+            }
+        }
+        _waveOut = new WaveOutEvent
+        {
+            DeviceNumber = nDevIdx,
+        };
+        _bufWaveProvider = new BufferedWaveProvider(new WaveFormat(48000, 16, 1))
+        {
+            BufferDuration = TimeSpan.FromSeconds(10), // 秒
+        };
+        _waveOut.Init(_bufWaveProvider);
+        _waveOut.Play();
+    }
+
+    private async Task SendFile(string filePath, int chunkSize, WebSocket socket, string sessionId, CancellationToken cancelToken)
+    {
+        // Reads the file in chunkSize pieces and forwards each one to the service. A cancelled
+        // token throws before the file is opened, and the loop also stops as soon as SessionEnded
+        // is set.
+        cancelToken.ThrowIfCancellationRequested();
+        var fileInfo = new FileInfo(filePath);
+        long totalBytes = fileInfo.Length;
+        long sentBytes = 0;
+        using (var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+        {
+            byte[] buffer = new byte[chunkSize];
+            int bytesRead;
+            while ((bytesRead = await fileStream.ReadAsync(buffer, 0, buffer.Length)) > 0 && !SessionEnded)
+            {
+                await Send(socket, sessionId, buffer, bytesRead, cancelToken);
+                // This adds the full chunk size even when the last read was shorter, so the final
+                // percentage can go past 100. With 10000 bytes and 3200-byte chunks, the updates
+                // are 32, 64, 96 and then 128.
+                sentBytes += chunkSize;
+                var progress = new ProgressEventArgs
+                {
+                    Kind = ProgressKind.Uploading,
+                    TotalBytes = totalBytes,
+                    Percentage = (double)sentBytes / totalBytes * 100
+                };
+                OnProgressChanged(progress);
+            }
+        }
+    }
+
+    private async Task ResponseHandling(byte[] buffer)
+    {
+        //接收信息
+        try
+        {
+            // Each complete WebSocket message is parsed as one TranslateResponse and queued for
+            // UnderstandingRunner. A message that fails to parse is dropped without notice.
+            TranslateResponse response = TranslateResponse.Parser.ParseFrom(buffer);
+            _teResponses.Add(response);
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Plays queued TTS sentences. Each queued stream holds one whole Ogg/Opus sentence and gets a
+    /// fresh 48 kHz mono decoder, matching the TargetAudio rate requested in StartSession.
+    /// </summary>
+    private async Task StartAudioMessageThread()
+    {
+        try
+        {
+            while (!SessionEnded)
+            {
+                // When the queue is empty this check loops straight back without blocking or
+                // delaying. Take is only reached once an item is present.
+                if (_tssResponses.Count <= 0)
+                {
+                    continue;
+                }
+                MemoryStream stream = _tssResponses.Take();
+                var decoder = new OpusDecoder(48000, 1);
+                var oggFile = new OpusOggReadStream(decoder, stream);
+                while (oggFile.HasNextPacket)
+                {
+                    short[] packet = oggFile.DecodeNextPacket();
+                    if (packet == null)
+                    {
+                        continue;
+                    }
+                    // Each decoded short becomes two bytes of 16-bit PCM, the format of the
+                    // 48000/16/1 BufferedWaveProvider. For example, 960 samples become 1920 bytes.
+                    var opusFrame = new byte[packet.Length * 2];
+                    Buffer.BlockCopy(packet, 0, opusFrame, 0, opusFrame.Length);
+                    // Waits in 50 ms steps until the frame fits in the 10-second buffer. This
+                    // keeps AddSamples from overflowing the buffer and losing audio. When the
+                    // session ends, the wait stops and the frame is still added.
+                    while (_bufWaveProvider.BufferedBytes >= _bufWaveProvider.BufferLength - opusFrame.Length)
+                    {
+                        await Task.Delay(50);
+                        if (SessionEnded)
+                        {
+                            break;
+                        }
+                    }
+                    _bufWaveProvider.AddSamples(opusFrame, 0, opusFrame.Length);
+                }
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Wraps one audio chunk in a TaskRequest. Only the first len bytes are copied, so a short
+    /// final read sends no stale bytes. Cancellation is swallowed, so the caller's loop keeps going
+    /// until SessionEnded is set or the input runs out.
+    /// </summary>
+    private static async Task Send(WebSocket socket, string sessionId, byte[] bytes, int len, CancellationToken cancellationToken)
+    {
+        try
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            var translateRequest = new TranslateRequest()
+            {
+                RequestMeta = new RequestMeta
+                {
+                    SessionID = sessionId
+                },
+                Event = EventType.TaskRequest,
+                SourceAudio = new Audio
+                {
+                    BinaryData = ByteString.CopyFrom(bytes, 0, len)
+                }
+            };
+            await socket.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancellationToken);
+            // After every send there is a fixed 100 ms pause. With 3200-byte chunks of 16 kHz,
+            // 16-bit mono audio, each chunk holds 100 ms of sound, so file upload runs at about
+            // real-time speed.
+            await Task.Delay(100);
+        }
+        catch (OperationCanceledException)
+        {
+        }
+    }
+
+    public async Task StartSession(string filePath, string outputPath, string sourceLanguage, string targetLanguage, CancellationToken cancelToken)
+    {
+        // Runs one session in this order: connect, send StartSession, then run receiving and
+        // dispatching together until SessionEnded is set. Audio is sent only after the service
+        // answers SessionStarted.
+        cancelToken.ThrowIfCancellationRequested();
+        string context = AboutForm.GetValue(StringLookup.Get(1894692269));
+        var corpus = new Corpus();
+        // Context is left as an empty string rather than null when no value is stored, because
+        // protobuf string fields do not accept null.
+        corpus.Context = string.Empty;
+        if (context != string.Empty)
+        {
+            corpus.Context = context;
+        }
+        var options = new ClientOptions();
+        var keyPair = new RsaKeyPair(AppPaths.GetPublicKeyPath(), AppPaths.GetPrivateKeyPath());
+        JObject connection = JObject.Parse(SessionContext.GetCurrent().Conn);
+        JObject credentials = keyPair.Decrypt(connection[StringLookup.Get(1894702250)].ToString(), connection[StringLookup.Get(1894702213)].ToString(), connection[StringLookup.Get(1894702193)].ToString());
+        options.Initialize();
+        string host = credentials[StringLookup.Get(1894702200)].ToString();
+        string path = JsonSerializer.Deserialize<string[]>(credentials[StringLookup.Get(1894702189)].ToString())[0];
+        string appKey = JsonSerializer.Deserialize<string[]>(credentials[StringLookup.Get(1894702174)].ToString())[0];
+        string accessKey = JsonSerializer.Deserialize<string[]>(credentials[StringLookup.Get(1894702157)].ToString())[0];
+        byte[] secretBytes = Convert.FromBase64String(credentials[StringLookup.Get(1894702128)].ToString());
+        string secret = Encoding.UTF8.GetString(secretBytes);
+        // Takes the 32 characters from the middle of the decoded secret. For a 96-character
+        // secret, tokenStart is 32 and the token is characters 32 to 63. A secret shorter than 32
+        // characters makes Substring throw.
+        int tokenStart = (secret.Length - 32) / 2;
+        string token = secret.Substring(tokenStart, 32);
+        // 3200 bytes is 100 ms of the 16 kHz, 16-bit mono source format declared in the
+        // StartSession request.
+        int chunkSize = 3200;
+        string url = host + StringLookup.Get(1894693154) + path;
+        // Per-session state is reset before connecting so that the logs from one session do not
+        // carry text or audio from the previous one.
+        SessionEnded = false;
+        _textFinalSrc = new StringBuilder();
+        _textFinalDest = new StringBuilder();
+        _ttsWholeMem = new MemoryStream();
+        string sessionId = SessionContext.GetCurrent().UserGuid;
+        // Headers must be set before ConnectAsync, because ClientWebSocket does not allow its
+        // options to change once connecting has started.
+        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702112), accessKey);
+        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702108), token);
+        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702581), appKey);
+        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702573), SessionContext.GetCurrent().UserGuid);
+        await webSocketClient.ConnectAsync(new Uri(url), CancellationToken.None);
+
+        var startRequest = new TranslateRequest()
+        {
+            RequestMeta = new RequestMeta
+            {
+                SessionID = sessionId
+            },
+            Event = EventType.StartSession,
+            User = new User
+            {
+                Uid = DeviceIdentity.GetDeviceId(),
+                Did = StringLookup.Get(1894702534)
+            },
+            SourceAudio = new Audio
+            {
+                Format = StringLookup.Get(1894702540),
+                Rate = 16000,
+                Bits = 16,
+                Channel = 1
+            },
+            TargetAudio = new Audio
+            {
+                Format = StringLookup.Get(1894702514),
+                Rate = 48000
+            },
+            Request = new ReqParams
+            {
+                Mode = StringLookup.Get(1894702499),
+                SourceLanguage = sourceLanguage,
+                TargetLanguage = targetLanguage,
+                Corpus = corpus
+            }
+        };
+        await webSocketClient.SendAsync(new ArraySegment<byte>(startRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancelToken);
+
+        // Recv fills _teResponses and UnderstandingRunner drains it. The method returns only after
+        // both tasks end, which both do once SessionEnded is set.
+        Task understandingTask = Task.Run(UnderstandingRunner);
+        Task recvTask = Task.Run(Recv);
+        await Task.WhenAll(understandingTask, recvTask);
+        if (webSocketClient.State == WebSocketState.Open)
+        {
+            await webSocketClient.CloseAsync(WebSocketCloseStatus.NormalClosure, StringLookup.Get(1894702505), CancellationToken.None);
+        }
+
+        async Task UnderstandingRunner()
+        {
+            while (!SessionEnded)
+            {
+                cancelToken.ThrowIfCancellationRequested();
+                TranslateResponse response;
+                try
+                {
+                    // Take blocks until a response arrives. Any exception thrown from Take ends
+                    // the dispatch loop.
+                    response = _teResponses.Take();
+                }
+                catch
+                {
+                    break;
+                }
+                EventType eventResponse = response.Event;
+                if (eventResponse == EventType.SessionStarted)
+                {
+                    // Sending starts only after SessionStarted so that audio never reaches the
+                    // service before the session exists. The call is not awaited, so dispatching
+                    // keeps running while audio uploads.
+                    Task.Run(FinishSend);
+                }
+                else if (eventResponse == EventType.SourceSubtitleEnd)
+                {
+                    _textFinalSrc.Append(response.Text);
+                }
+                else if (eventResponse == EventType.TranslationSubtitleEnd)
+                {
+                    _textFinalDest.Append(response.Text);
+                }
+                else if (eventResponse == EventType.Ttsresponse)
+                {
+                    // Every TTS chunk is kept for the saved audio file. When playback is enabled,
+                    // the chunk is also collected into the current sentence buffer.
+                    _ttsWholeMem.Write(response.Data.ToByteArray());
+                    if (_tts)
+                    {
+                        _tssMem.Write(response.Data.ToByteArray());
+                    }
+                }
+                else if (eventResponse == EventType.TtssentenceEnd)
+                {
+                    if (_tts)
+                    {
+                        // An empty TtssentenceEnd closes the current sentence. The filled stream
+                        // is handed to the player and a new one replaces it, so the writer and the
+                        // player never share a stream.
+                        if (response.Data.Length == 0 && _tssMem.Length > 0)
+                        {
+                            _tssResponses.Add(_tssMem);
+                            _tssMem = new MemoryStream();
+                        }
+                    }
+                }
+                else if (eventResponse == EventType.UsageResponse)
+                {
+                    _usageResponses.Add(response.ResponseMeta.Billing.ToString());
+                }
+                else if (eventResponse == EventType.SessionFailed)
+                {
+                    SessionEnded = true;
+                }
+                else if (eventResponse == EventType.SessionCanceled)
+                {
+                    SessionEnded = true;
+                }
+                else if (eventResponse == EventType.SessionFinished)
+                {
+                    // Logs are written only when some TTS audio was received. SaveLogs is not
+                    // awaited, so it may still be writing after StartSession returns.
+                    if (_ttsWholeMem.Length > 0)
+                    {
+                        var name = outputPath;
+                        _ = SaveLogs(name);
+                    }
+                    SessionEnded = true;
+                }
+            }
+        }
+
+        async Task Recv()
+        {
+            cancelToken.ThrowIfCancellationRequested();
+            // Messages larger than 64 KB arrive in several frames. The inner loop joins the frames
+            // until EndOfMessage before parsing.
+            byte[] buffer = new byte[65536];
+            //对接收消息的处理
+            while (!SessionEnded && webSocketClient.State == WebSocketState.Open)
+            {
+                using (var message = new MemoryStream())
+                {
+                    WebSocketReceiveResult result;
+                    do
+                    {
+                        result = await webSocketClient.ReceiveAsync(new ArraySegment<byte>(buffer, 0, buffer.Length), CancellationToken.None);
+                        // A Close frame ends the session, and any partly built message is
+                        // discarded without being parsed.
+                        if (result.MessageType == WebSocketMessageType.Close)
+                        {
+                            SessionEnded = true;
+                            break;
+                        }
+                        message.Write(buffer, 0, result.Count);
+                    } while (!result.EndOfMessage);
+
+                    if (SessionEnded)
+                    {
+                        break;
+                    }
+                    await ResponseHandling(message.ToArray());
+                }
+            }
+        }
+
+        async Task FinishSend()
+        {
+            try
+            {
+                cancelToken.ThrowIfCancellationRequested();
+                // In live mode, SendMicrophoneAudio is called without await and FinishSession is
+                // never sent from here.
+                if (_liveInput)
+                {
+                    SendMicrophoneAudio(webSocketClient, sessionId, cancelToken);
+                    return;
+                }
+                await SendFile(filePath, chunkSize, webSocketClient, sessionId, cancelToken);
+                // FinishSession is not sent if the session already ended while the file was
+                // uploading.
+                if (SessionEnded)
+                {
+                    return;
+                }
+                var translateRequest = new TranslateRequest()
+                {
+                    RequestMeta = new RequestMeta
+                    {
+                        SessionID = sessionId
+                    },
+                    Event = EventType.FinishSession
+                };
+                await webSocketClient.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancelToken);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            catch (Exception)
+            {
+                // Any failure other than cancellation ends the session, which lets both session
+                // loops exit.
+                SessionEnded = true;
+            }
+        }
+    }
+
+    private async Task SaveLogs(string filePath)
+    {
+        // The raw TTS bytes are written as received, with no conversion.
+        await File.WriteAllBytesAsync(filePath, _ttsWholeMem.ToArray());
+
+        // Log file names are built from the current time. Text is appended, so an existing file
+        // with the same name gains another entry and is not replaced.
+        string fileName = DateTime.Now.ToString(StringLookup.Get(1894693316)) + StringLookup.Get(1894702465);
+        string srcLogPath = Path.Combine(logRootPath, StringLookup.Get(1894694761), fileName);
+        string content = StringLookup.Get(1894702463)
+            + StringLookup.Get(1894702415) + DateTime.Now.ToString(StringLookup.Get(1894693102)) + StringLookup.Get(1894702370)
+            + _textFinalSrc.ToString() + StringLookup.Get(1894702377);
+        File.AppendAllText(srcLogPath, content, Encoding.UTF8);
+
+        fileName = DateTime.Now.ToString(StringLookup.Get(1894693316)) + StringLookup.Get(1894702366);
+        string destLogPath = Path.Combine(logRootPath, StringLookup.Get(1894694761), fileName);
+        content = StringLookup.Get(1894702463)
+            + StringLookup.Get(1894702415) + DateTime.Now.ToString(StringLookup.Get(1894693102)) + StringLookup.Get(1894702370)
+            + _textFinalDest.ToString() + StringLookup.Get(1894702377);
+        File.AppendAllText(destLogPath, content, Encoding.UTF8);
+    }
+}
