@@ -23,6 +23,16 @@ public sealed partial class AboutForm : Form
         this.abv();
     }
 
+    /// <summary>
+    /// A value the program keeps in its data directory, in a file named after its key; empty when
+    /// there is none.
+    /// </summary>
+    public static string GetValue(string key)
+    {
+        string path = System.IO.Path.Combine(StoragePaths.DataDirectory, key);
+        return System.IO.File.Exists(path) ? new Placeholder2().ReadFile(path) : string.Empty;
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

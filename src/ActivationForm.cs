@@ -148,4 +148,29 @@ UserId = userId, UserGuid = userGuid, ProductName = RuntimeConstants.GetProductN
 
         return false;
     }
+
+    private void CancelButton_Click(object sender, System.EventArgs e) {
+        Close();
+    }
+
+    private void HintLabel_Click(object sender, System.EventArgs e) {
+        new RegisterForm().ShowDialog(this);
+    }
+
+    private void LoadSettings() {
+        LiveTranslator.Properties.Settings settings = LiveTranslator.Properties.Settings.GetInstance();
+        usernameTextBox.Text = settings.UserName;
+        mobileTextBox.Text = settings.Mobile;
+        emailTextBox.Text = settings.Email;
+        hardwareIdTextBox.Text = DeviceIdentity.GetDeviceId();
+        macAddressTextBox.Text = DeviceIdentity.GetMacAddress();
+    }
+
+    private void SaveInputs() {
+        LiveTranslator.Properties.Settings settings = LiveTranslator.Properties.Settings.GetInstance();
+        settings.UserName = usernameTextBox.Text;
+        settings.Mobile = mobileTextBox.Text;
+        settings.Email = emailTextBox.Text;
+        settings.Save();
+    }
 }

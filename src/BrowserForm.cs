@@ -60,4 +60,17 @@ public partial class BrowserForm : Form
                             "EULA", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
+
+    /// <summary>
+    /// Enter in the address box opens the typed address, once the browser is ready.
+    /// </summary>
+    private void OnEnterDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.Enter)
+        {
+            WebView.CoreWebView2?.Navigate(txtOutput.Text);
+            e.Handled = true;
+            e.SuppressKeyPress = true;
+        }
+    }
 }

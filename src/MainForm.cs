@@ -245,4 +245,106 @@ public sealed partial class MainForm : Form
         }
         StartStatusPolling(30);
     }
+
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+        RefreshLanguage();
+    }
+
+    private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        pollCancellation?.Cancel();
+    }
+
+    /// <summary>
+    /// Regional users pay by QR code, the others at the provider's checkout page.
+    /// </summary>
+    private async void ButtonCheckout_Click(object sender, EventArgs e)
+    {
+        if (groupBoxRegional.Visible)
+        {
+            await SubmitOrderAsync();
+        }
+        else
+        {
+            await CheckoutAsync();
+        }
+    }
+
+    private void ButtonClose_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// The plans handed over at activation, priced in yuan.
+    /// </summary>
+    private void ShowRegionalOffers()
+    {
+        ShowOffers("¥");
+    }
+
+    /// <summary>
+    /// The plans handed over at activation, priced in dollars.
+    /// </summary>
+    private void ShowStandardOffers()
+    {
+        ShowOffers("$");
+    }
+
+    /// <summary>
+    /// Fills orders from the session's charge modes (amounts in cents) and puts one radio button
+    /// per plan in the plans box, replacing the earlier ones; checking one selects that plan.
+    /// </summary>
+    private void ShowOffers(string currency)
+    {
+        orders = JsonConvert.DeserializeObject<List<OrderSummary>>(SessionContext.GetInstance().ChargeModes);
+        groupBoxPlans.Controls.Clear();
+        planButtons = new RadioButton[orders.Count];
+        for (int i = 0; i < orders.Count; i++)
+        {
+            OrderSummary order = orders[i];
+            string price = currency + (order.order_amount / 100m).ToString("0.00");
+            RadioButton button = new RadioButton
+            {
+                Text = order.Name + "  " + price,
+                Location = new Point(15, 25 + i * 30),
+                Size = new Size(groupBoxPlans.Width - 30, 24)
+            };
+            button.CheckedChanged += (s, e) =>
+            {
+                if (button.Checked)
+                {
+                    selectedOrder = order;
+                    labelPlan.Text = order.Name;
+                    labelPrice.Text = price;
+                }
+            };
+            planButtons[i] = button;
+        }
+        groupBoxPlans.Controls.AddRange(planButtons);
+    }
+
+    /// <summary>
+    /// Counts down the given seconds in the hint label, once a second; a new poll or the window
+    /// closing cancels it.
+    /// </summary>
+    private async void StartStatusPolling(int seconds)
+    {
+        pollCancellation?.Cancel();
+        CancellationTokenSource cancellation = new CancellationTokenSource();
+        pollCancellation = cancellation;
+        try
+        {
+            for (int left = seconds; left > 0; left--)
+            {
+                labelHint.Text = "Time left: " + left + " s";
+                await Task.Delay(1000, cancellation.Token);
+            }
+            labelHint.Text = string.Empty;
+        }
+        catch (TaskCanceledException)
+        {
+        }
+    }
 }

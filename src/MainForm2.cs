@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using LiveTranslator.Properties;
+using PortAudioSharp;
 using System.Threading;
 using System.ComponentModel;
 using System.IO;
@@ -115,7 +118,7 @@ public sealed partial class MainForm2 : Form
     /// The key pair is built once, when the form is constructed, from two values taken from
     /// AppPaths.
     /// </summary>
-    private RsaKeyPair keyPair = new RsaKeyPair(AppPaths.adw(), AppPaths.adv());
+    private RsaKeyPair keyPair = new RsaKeyPair(AppPaths.GetPublicKeyPath(), AppPaths.GetPrivateKeyPath());
 
     private string recordingDirectory = string.Empty;
     private string lastFilePath = string.Empty;
@@ -123,7 +126,7 @@ public sealed partial class MainForm2 : Form
     /// Combined with plain string concatenation, so the folder name returned by the lookup must
     /// carry its own separator.
     /// </summary>
-    private readonly string webViewDataFolder = dataRoot + StringLookup.mz(1894693564);
+    private readonly string webViewDataFolder = dataRoot + StringLookup.Get(1894693564);
 
     public MainForm2()
     {
@@ -161,9 +164,9 @@ public sealed partial class MainForm2 : Form
             // In file mode the chosen media is first converted into this path, named after the
             // source file with its extension replaced; the transcription then reads this file and
             // not the original.
-            string inputPath = Path.Combine(dataRoot, StringLookup.mz(1894693125), Path.GetFileNameWithoutExtension(sourcePath) + StringLookup.mz(1894693128));
+            string inputPath = Path.Combine(dataRoot, StringLookup.Get(1894693125), Path.GetFileNameWithoutExtension(sourcePath) + StringLookup.Get(1894693128));
             //初始化临时文件路径
-            outputFilePath = Path.Combine(dataRoot, StringLookup.mz(1894693603), Path.GetFileNameWithoutExtension(sourcePath) + StringLookup.mz(1894693589));
+            outputFilePath = Path.Combine(dataRoot, StringLookup.Get(1894693603), Path.GetFileNameWithoutExtension(sourcePath) + StringLookup.Get(1894693589));
             // 开始转换
             HandleWebEvent(sourcePath, inputPath, async _ =>
             {
@@ -178,8 +181,8 @@ public sealed partial class MainForm2 : Form
                 {
                     // The file-info label is updated only when the run finishes without an
                     // exception.
-                    await translator.hk(cancellationSource.Token, inputPath, outputFilePath, sourceLanguage, targetLanguage);
-                    ((Control)fileInfoLabel).Text = LocalizedStrings.akg() + StringLookup.mz(1894692680) + inputPath;
+                    await translator.StartSession(inputPath, outputFilePath, sourceLanguage, targetLanguage, cancellationSource.Token);
+                    ((Control)fileInfoLabel).Text = LocalizedStrings.TranscriptionCompleted() + StringLookup.Get(1894692680) + inputPath;
                 }
                 catch (OperationCanceledException ex)
                 {
@@ -187,19 +190,19 @@ public sealed partial class MainForm2 : Form
                     // somewhere else, and shows a different status for each case.
                     if (ex.CancellationToken == cancellationSource.Token)
                     {
-                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.akh();
+                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionCancelled();
                     }
                     else
                     {
-                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.aki();
+                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionInterrupted();
                     }
                 }
                 catch (Exception ex)
                 {
                     // A failed run shows the error in a message box and also in the status bar; it
                     // is not rethrown.
-                    MessageBox.Show(LocalizedStrings.akj() + ex.Message, LocalizedStrings.aiq(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.akj() + ex.Message;
+                    MessageBox.Show(LocalizedStrings.TranscriptionFailed() + ex.Message, LocalizedStrings.WarningTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
                 }
                 finally
                 {
@@ -213,9 +216,9 @@ public sealed partial class MainForm2 : Form
         else
         {
             //录制
-            string @is = DateTime.Now.ToString(StringLookup.mz(1894693569));
+            string @is = DateTime.Now.ToString(StringLookup.Get(1894693569));
             //初始化临时文件路径
-            outputFilePath = Path.Combine(dataRoot, StringLookup.mz(1894693603), @is + StringLookup.mz(1894693589));
+            outputFilePath = Path.Combine(dataRoot, StringLookup.Get(1894693603), @is + StringLookup.Get(1894693589));
             // Recording mode passes an empty input path, and the output file is named after the
             // current timestamp instead of a source file.
             translator = new SpeechTranslator(modelPath, configPath, true, false, true);
@@ -223,7 +226,7 @@ public sealed partial class MainForm2 : Form
             translator.hk(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
             try
             {
-                await translator.hk(cancellationSource.Token, string.Empty, outputFilePath, sourceLanguage, targetLanguage);
+                await translator.StartSession(string.Empty, outputFilePath, sourceLanguage, targetLanguage, cancellationSource.Token);
             }
             catch (OperationCanceledException ex)
             {
@@ -231,17 +234,17 @@ public sealed partial class MainForm2 : Form
                 // any other token gets another.
                 if (ex.CancellationToken == cancellationSource.Token)
                 {
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.akh();
+                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionCancelled();
                 }
                 else
                 {
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.aki();
+                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionInterrupted();
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(LocalizedStrings.akj() + ex.Message, LocalizedStrings.aiq(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ((ToolStripItem)statusLabel).Text = LocalizedStrings.akj() + ex.Message;
+                MessageBox.Show(LocalizedStrings.TranscriptionFailed() + ex.Message, LocalizedStrings.WarningTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
             }
             finally
             {
@@ -270,5 +273,197 @@ public sealed partial class MainForm2 : Form
         // null until then.
         webView.CoreWebView2.WebMessageReceived += HandleWebEvent;
         webView.CoreWebView2.NavigationCompleted += HandleWebEvent;
+    }
+
+    /// <summary>
+    /// Lists the language pairs, with the one that suits the interface language first chosen, and
+    /// this machine's input (PortAudio) and output (WaveOut) devices; shows where results go.
+    /// </summary>
+    private void LoadSettings()
+    {
+        comboBox1.Items.AddRange(new object[] { "zh → en", "en → zh" });
+        comboBox1.SelectedIndex = Settings.GetInstance().AppLanguage.Trim() == StringLookup.Get(1894695036) ? 0 : 1;
+        PortAudio.Initialize();
+        for (int i = 0; i < PortAudio.DeviceCount; i++)
+        {
+            if (PortAudio.GetDeviceInfo(i).maxInputChannels > 0)
+            {
+                comboBox2.Items.Add(PortAudio.GetDeviceInfo(i).name);
+            }
+        }
+        for (int i = 0; i < WaveOut.DeviceCount; i++)
+        {
+            comboBox3.Items.Add(WaveOut.GetCapabilities(i).ProductName);
+        }
+        comboBox2.SelectedIndex = comboBox2.Items.Count > 0 ? 0 : -1;
+        comboBox3.SelectedIndex = comboBox3.Items.Count > 0 ? 0 : -1;
+        outputPathLabel.Text = Path.GetFullPath(Path.Combine(dataRoot, StringLookup.Get(1894693603)));
+        crownLabel2.Text = Path.GetFullPath(Path.Combine(dataRoot, StringLookup.Get(1894694761)));
+    }
+
+    /// <summary>
+    /// Starts with no upload progress and no usage shown.
+    /// </summary>
+    private void OnProgressChanged()
+    {
+        progressBar.Value = 0;
+        label13.Text = string.Empty;
+    }
+
+    /// <summary>
+    /// Shows the service's latest usage report: the minutes of audio it has counted.
+    /// </summary>
+    private void OnProgressChanged(int currency, int sourceLanguageType, int seconds, string usage, decimal minutes, int pending)
+    {
+        BeginInvoke(new Action(() => label13.Text = string.Format("{0:0.00} min", minutes)));
+    }
+
+    /// <summary>
+    /// At start-up: makes the folders the window writes into and sets up the web view, once.
+    /// </summary>
+    private void HandleWebEvent()
+    {
+        Directory.CreateDirectory(Path.Combine(dataRoot, StringLookup.Get(1894693125)));
+        Directory.CreateDirectory(Path.Combine(dataRoot, StringLookup.Get(1894693603)));
+        InitializeWebView();
+    }
+
+    /// <summary>
+    /// Converts the chosen media with ffmpeg into 16 kHz 16-bit mono PCM at inputPath, with a splash
+    /// shown meanwhile, then runs the callback; a failed conversion shows ffmpeg's error instead.
+    /// </summary>
+    private async void HandleWebEvent(string sourcePath, string inputPath, Func<string, Task> callback)
+    {
+        SplashForm splash = new SplashForm(LocalizedStrings.Converting());
+        splash.Show(this);
+        string error = await Task.Run(() =>
+        {
+            try
+            {
+                ProcessStartInfo start = new ProcessStartInfo("ffmpeg", $"-y -v error -i \"{sourcePath}\" -vn -ac 1 -ar 16000 -f s16le \"{inputPath}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardError = true,
+                    CreateNoWindow = true
+                };
+                using (Process ffmpeg = Process.Start(start))
+                {
+                    string output = ffmpeg.StandardError.ReadToEnd();
+                    ffmpeg.WaitForExit();
+                    return ffmpeg.ExitCode == 0 ? null : output.Trim();
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        });
+        splash.Close();
+        if (error != null)
+        {
+            statusLabel.Text = LocalizedStrings.TranscriptionFailed() + error;
+            return;
+        }
+        await callback(inputPath);
+    }
+
+    /// <summary>
+    /// Upload progress, reported from the sending thread.
+    /// </summary>
+    private void HandleWebEvent(object sender, ProgressEventArgs e)
+    {
+        BeginInvoke(new Action(() => progressBar.Value = (int)e.Percentage));
+    }
+
+    private void HandleWebEvent(object sender, CoreWebView2WebMessageReceivedEventArgs e)
+    {
+        statusLabel.Text = e.TryGetWebMessageAsString();
+    }
+
+    /// <summary>
+    /// A page that failed to load is hidden, with its error status shown.
+    /// </summary>
+    private void HandleWebEvent(object sender, CoreWebView2NavigationCompletedEventArgs e)
+    {
+        webView.Visible = e.IsSuccess;
+        if (!e.IsSuccess)
+        {
+            statusLabel.Text = e.WebErrorStatus.ToString();
+        }
+    }
+
+    private void ChooseFileButton_Click(object sender, EventArgs e)
+    {
+        using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Media|*.wav;*.mp3;*.m4a;*.flac;*.ogg;*.mp4;*.mkv;*.mov;*.avi|*|*.*" })
+        {
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            transcribeFilePath = dialog.FileName;
+            textBox1.Text = transcribeFilePath;
+            fileInfoLabel.Text = Path.GetFileName(transcribeFilePath) + string.Format(" ({0:0.0} MB)", new FileInfo(transcribeFilePath).Length / 1048576.0);
+        }
+    }
+
+    private void ModeRadioButton_CheckedChanged(object sender, EventArgs e)
+    {
+        groupBox1.Enabled = radioButton1.Checked;
+    }
+
+    /// <summary>
+    /// Translates the chosen file, or live input, from the chosen source to the chosen target
+    /// language, through the chosen input and output devices.
+    /// </summary>
+    private async void StartButton_Click(object sender, EventArgs e)
+    {
+        string[] languages = comboBox1.Text.Split(new[] { " → " }, StringSplitOptions.None);
+        cancellationSource = new CancellationTokenSource();
+        progressBar.Value = 0;
+        await RunTranscriptionAsync(comboBox2.Text, comboBox3.Text, languages[0], languages[1], radioButton2.Checked, transcribeFilePath);
+    }
+
+    private void StopButton_Click(object sender, EventArgs e)
+    {
+        cancellationSource?.Cancel();
+    }
+
+    private void PaymentMenuItem_Click(object sender, EventArgs e)
+    {
+        new MainForm().Show(this);
+    }
+
+    private void OrdersMenuItem_Click(object sender, EventArgs e)
+    {
+        LiveTranslator.Models.UserInfo user = SessionContext.GetInstance();
+        new OrdersForm(user.UserId, user.UserGuid, Settings.GetInstance().UserName).Show(this);
+    }
+
+    private void NoticeMenuItem_Click(object sender, EventArgs e)
+    {
+        new NoticeForm().Show(this);
+    }
+
+    private void LicenceMenuItem_Click(object sender, EventArgs e)
+    {
+        new BrowserForm().Show(this);
+    }
+
+    private void AboutMenuItem_Click(object sender, EventArgs e)
+    {
+        new AboutForm().Show(this);
+    }
+
+    /// <summary>
+    /// Shows the account details that activation handed over.
+    /// </summary>
+    private void AccountButton_Click(object sender, EventArgs e)
+    {
+        new SettingsForm(SessionContext.GetInstance().Detail).Show(this);
+    }
+
+    private void ExitMenuItem_Click(object sender, EventArgs e)
+    {
+        Close();
     }
 }

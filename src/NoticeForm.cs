@@ -14,4 +14,13 @@ public sealed partial class NoticeForm : Form
         // Runs after InitializeComponent so the notice box exists.
         LoadNotice();
     }
+
+    /// <summary>
+    /// Shows the notice kept in the data directory; an empty notice when there is none.
+    /// </summary>
+    private void LoadNotice()
+    {
+        string path = System.IO.Path.Combine(dataDirectory, "notice.txt");
+        richTextBoxNotice.Text = System.IO.File.Exists(path) ? placeholder.ReadFile(path) : string.Empty;
+    }
 }

@@ -54,7 +54,7 @@ public sealed partial class RegisterForm : Form
         // Relative request paths used below resolve against this base address.
         httpClient.BaseAddress = new Uri(ConfigStrings.defaultName);
         httpClient.DefaultRequestHeaders.Accept.Clear();
-        httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(StringLookup.mz(1894692787)));
+        httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(StringLookup.Get(1894692787)));
     }
 
     public sealed class ApiResponse
@@ -73,13 +73,13 @@ public sealed partial class RegisterForm : Form
 
         if (string.IsNullOrWhiteSpace(email))
         {
-            MessageBox.Show(StringLookup.mz(1894701612), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894701612), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
-        if (!email.Contains(StringLookup.mz(1894701575)))
+        if (!email.Contains(StringLookup.Get(1894701575)))
         {
-            MessageBox.Show(StringLookup.mz(1894701583), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894701583), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -103,7 +103,7 @@ public sealed partial class RegisterForm : Form
     {
         string userName = txtUserName.Text.Trim();
         string password = txtPassword.Text.Trim();
-        string productName = RuntimeConstants.ga();
+        string productName = RuntimeConstants.GetProductName();
         string confirmPassword = txtConfirmPassword.Text.Trim();
         string info = txtInfo.Text.Trim();
         string email = txtEmail.Text.Trim();
@@ -115,13 +115,13 @@ public sealed partial class RegisterForm : Form
 
         if (string.IsNullOrWhiteSpace(userName))
         {
-            MessageBox.Show(LocalizedStrings.alk(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(LocalizedStrings.UsernameRequired(), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
         if (string.IsNullOrWhiteSpace(password))
         {
-            MessageBox.Show(LocalizedStrings.ali(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(LocalizedStrings.PasswordRequired(), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -129,19 +129,19 @@ public sealed partial class RegisterForm : Form
         // spaces still match.
         if (password != confirmPassword)
         {
-            MessageBox.Show(LocalizedStrings.alf(), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(LocalizedStrings.PasswordMismatch(), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
         if (string.IsNullOrWhiteSpace(email))
         {
-            MessageBox.Show(StringLookup.mz(1894701612), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894701612), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
         if (string.IsNullOrWhiteSpace(code))
         {
-            MessageBox.Show(StringLookup.mz(1894702074), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894702074), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -151,7 +151,7 @@ public sealed partial class RegisterForm : Form
 
         if (!isCodeValid)
         {
-            MessageBox.Show(StringLookup.mz(1894702039), LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894702039), LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -171,7 +171,7 @@ public sealed partial class RegisterForm : Form
 
         try
         {
-            var content = new StringContent(JsonConvert.SerializeObject(record), Encoding.UTF8, StringLookup.mz(1894692787));
+            var content = new StringContent(JsonConvert.SerializeObject(record), Encoding.UTF8, StringLookup.Get(1894692787));
             // Unix seconds in UTC, e.g. 1700000000, taken just before the request so it reflects
             // the send time.
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
@@ -179,14 +179,14 @@ public sealed partial class RegisterForm : Form
             // The key and timestamp are default headers, and Add appends a value rather than
             // replacing it, so old values are cleared first; otherwise a second request would
             // carry two timestamps.
-            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692780)))
             {
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692780));
             }
 
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);
             var response = await httpClient.PostAsync(ConfigStrings.adn(), content);
 
             if (response.IsSuccessStatusCode)
@@ -195,18 +195,18 @@ public sealed partial class RegisterForm : Form
                 // If the body is empty or JSON null, result is null and reading its ids throws,
                 // which the catch below reports as a failure after the success message.
                 var result = JsonConvert.DeserializeObject<UserInfo2>(responseContent);
-                MessageBox.Show(LocalizedStrings.alj(), LocalizedStrings.alg(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(LocalizedStrings.RegistrationSucceeded(), LocalizedStrings.NoticeTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 var customSettings = new LiveTranslator.Models.UserInfo
                 {
                     UserId = result.user_id,
                     UserGuid = result.user_guid,
-                    ProductName = RuntimeConstants.ga(),
-                    ProductVersion = RuntimeConstants.gb(),
+                    ProductName = RuntimeConstants.GetProductName(),
+                    ProductVersion = RuntimeConstants.GetProductVersion(),
                     Conn = string.Empty
                 };
                 // The returned ids are stored only after a successful response; a failed
                 // registration leaves the saved session untouched.
-                SessionContext.aby(customSettings);
+                SessionContext.SetUser(customSettings);
 
                 // Setting OK before closing lets the caller that opened this form as a dialog tell
                 // success from cancellation.
@@ -219,12 +219,12 @@ public sealed partial class RegisterForm : Form
                 // Error bodies are expected in the ErrorResponse shape; a body that parses to null
                 // makes result.error throw into the catch.
                 var result = JsonConvert.DeserializeObject<ErrorResponse>(responseContent);
-                MessageBox.Show(LocalizedStrings.alh() + StringLookup.mz(1894702002) + result.error, LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(LocalizedStrings.RegistrationFailed() + StringLookup.Get(1894702002) + result.error, LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(LocalizedStrings.alh() + StringLookup.mz(1894692261) + ex.Message, LocalizedStrings.aip(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(LocalizedStrings.RegistrationFailed() + StringLookup.Get(1894692261) + ex.Message, LocalizedStrings.ErrorTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -244,18 +244,18 @@ public sealed partial class RegisterForm : Form
     {
         try
         {
-            var content = new StringContent(JsonConvert.SerializeObject(new EmailBox<string>(email)), Encoding.UTF8, StringLookup.mz(1894692787));
+            var content = new StringContent(JsonConvert.SerializeObject(new EmailBox<string>(email)), Encoding.UTF8, StringLookup.Get(1894692787));
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
 
-            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692780)))
             {
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692780));
             }
 
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
-            var response = await httpClient.PostAsync(StringLookup.mz(1894701775), content);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);
+            var response = await httpClient.PostAsync(StringLookup.Get(1894701775), content);
 
             // The body is read before the status check so both branches can parse the same
             // ApiResponse text.
@@ -264,7 +264,7 @@ public sealed partial class RegisterForm : Form
             if (response.IsSuccessStatusCode)
             {
                 var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
-                MessageBox.Show(result.message, StringLookup.mz(1894701732), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(result.message, StringLookup.Get(1894701732), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Called only after the server accepts the send request, so a failed send leaves
                 // the control state unchanged.
                 zc(70);
@@ -272,12 +272,12 @@ public sealed partial class RegisterForm : Form
             else
             {
                 var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
-                MessageBox.Show(StringLookup.mz(1894701715) + result.message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(StringLookup.Get(1894701715) + result.message, StringLookup.Get(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringLookup.mz(1894701696) + ex.Message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894701696) + ex.Message, StringLookup.Get(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -289,37 +289,91 @@ public sealed partial class RegisterForm : Form
     {
         try
         {
-            var content = new StringContent(JsonConvert.SerializeObject(new EmailCodePair<string, string>(email, code)), Encoding.UTF8, StringLookup.mz(1894692787));
+            var content = new StringContent(JsonConvert.SerializeObject(new EmailCodePair<string, string>(email, code)), Encoding.UTF8, StringLookup.Get(1894692787));
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
 
-            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.mz(1894692780)))
+            if (httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692762)) || httpClient.DefaultRequestHeaders.Contains(StringLookup.Get(1894692780)))
             {
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692762));
-                httpClient.DefaultRequestHeaders.Remove(StringLookup.mz(1894692780));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692762));
+                httpClient.DefaultRequestHeaders.Remove(StringLookup.Get(1894692780));
             }
 
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692780), ApiConstants.ApiKey);
-            httpClient.DefaultRequestHeaders.Add(StringLookup.mz(1894692762), timestamp);
-            var response = await httpClient.PostAsync(StringLookup.mz(1894701693), content);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
+            httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);
+            var response = await httpClient.PostAsync(StringLookup.Get(1894701693), content);
             var responseContent = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
                 var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
                 // A success status alone is not enough; the body's status must match as well.
-                return result.status == StringLookup.mz(1894701648);
+                return result.status == StringLookup.Get(1894701648);
             }
             else
             {
                 var result = JsonConvert.DeserializeObject<RegisterForm.ApiResponse>(responseContent);
-                MessageBox.Show(StringLookup.mz(1894701634) + result.message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(StringLookup.Get(1894701634) + result.message, StringLookup.Get(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringLookup.mz(1894701631) + ex.Message, StringLookup.mz(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringLookup.Get(1894701631) + ex.Message, StringLookup.Get(1894692512), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
         }
+    }
+
+    /// <summary>
+    /// The send-code button's own text, shown again when a countdown ends.
+    /// </summary>
+    private const string SendCodeText = "Send code";
+
+    /// <summary>
+    /// Wires the form's events; runs right after the controls are built.
+    /// </summary>
+    private void zc()
+    {
+        btnSendCode.Click += OnSendCode;
+        button1.Click += OnRegister;
+        Load += OnStartup;
+    }
+
+    private async void OnRegister(object sender, EventArgs e)
+    {
+        await RegisterAsync();
+    }
+
+    /// <summary>
+    /// The send-code countdown: the button stays disabled and shows the seconds left, then gets its
+    /// text back and is enabled again. A new countdown cancels the one before it.
+    /// </summary>
+    private async void zc(int seconds)
+    {
+        countdownCts?.Cancel();
+        var cts = new System.Threading.CancellationTokenSource();
+        countdownCts = cts;
+        btnSendCode.Enabled = false;
+        try
+        {
+            for (int left = seconds; left > 0; left--)
+            {
+                btnSendCode.Text = left + " s";
+                await Task.Delay(1000, cts.Token);
+            }
+            btnSendCode.Text = SendCodeText;
+            btnSendCode.Enabled = true;
+        }
+        catch (OperationCanceledException)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The start-up routine: fills the device details, the hardware id computed off the UI thread.
+    /// </summary>
+    private async Task apf()
+    {
+        txtExtra1.Text = await Task.Run(DeviceIdentity.GetDeviceId);
+        txtExtra2.Text = DeviceIdentity.GetMacAddress();
     }
 }

@@ -17,4 +17,16 @@ public sealed class SessionInfo
     public SessionInfo()
     {
     }
+
+    public ClientInfo Data
+    {
+        get { return clientInfo; }
+        set { clientInfo = value; }
+    }
+
+    public string Message
+    {
+        get { return sessionToken; }
+        set { sessionToken = value; }
+    }
 }

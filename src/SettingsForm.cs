@@ -20,4 +20,9 @@ public sealed partial class SettingsForm : System.Windows.Forms.Form {
 
         base.Dispose(disposing);
     }
+
+    private void LoadContent(string content) {
+        textBox1.Text = content;
+        textBox2.Text = dataDirectory;
+    }
 }

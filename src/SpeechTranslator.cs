@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net.WebSockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.Json;
 using System.Threading;
@@ -139,13 +140,12 @@ public sealed partial class SpeechTranslator
             while ((bytesRead = await fileStream.ReadAsync(buffer, 0, buffer.Length)) > 0 && !SessionEnded)
             {
                 await Send(socket, sessionId, buffer, bytesRead, cancelToken);
-                // This adds the full chunk size even when the last read was shorter, so the final
-                // percentage can go past 100. With 10000 bytes and 3200-byte chunks, the updates
-                // are 32, 64, 96 and then 128.
-                sentBytes += chunkSize;
+                // Counts the bytes actually read, so a short last chunk ends the upload at exactly
+                // 100 percent.
+                sentBytes += bytesRead;
                 var progress = new ProgressEventArgs
                 {
-                    Kind = ProgressKind.Uploading,
+                    Kind = ProgressEventArgs.ProgressKind.Uploading,
                     TotalBytes = totalBytes,
                     Percentage = (double)sentBytes / totalBytes * 100
                 };
@@ -269,7 +269,7 @@ public sealed partial class SpeechTranslator
         }
         var options = new ClientOptions();
         var keyPair = new RsaKeyPair(AppPaths.GetPublicKeyPath(), AppPaths.GetPrivateKeyPath());
-        JObject connection = JObject.Parse(SessionContext.GetCurrent().Conn);
+        JObject connection = JObject.Parse(SessionContext.GetInstance().Conn);
         JObject credentials = keyPair.Decrypt(connection[StringLookup.Get(1894702250)].ToString(), connection[StringLookup.Get(1894702213)].ToString(), connection[StringLookup.Get(1894702193)].ToString());
         options.Initialize();
         string host = credentials[StringLookup.Get(1894702200)].ToString();
@@ -293,13 +293,13 @@ public sealed partial class SpeechTranslator
         _textFinalSrc = new StringBuilder();
         _textFinalDest = new StringBuilder();
         _ttsWholeMem = new MemoryStream();
-        string sessionId = SessionContext.GetCurrent().UserGuid;
+        string sessionId = SessionContext.GetInstance().UserGuid;
         // Headers must be set before ConnectAsync, because ClientWebSocket does not allow its
         // options to change once connecting has started.
         webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702112), accessKey);
         webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702108), token);
         webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702581), appKey);
-        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702573), SessionContext.GetCurrent().UserGuid);
+        webSocketClient.Options.SetRequestHeader(StringLookup.Get(1894702573), SessionContext.GetInstance().UserGuid);
         await webSocketClient.ConnectAsync(new Uri(url), CancellationToken.None);
 
         var startRequest = new TranslateRequest()
@@ -326,7 +326,7 @@ public sealed partial class SpeechTranslator
                 Format = StringLookup.Get(1894702514),
                 Rate = 48000
             },
-            Request = new ReqParams
+            Request = new Data.Speech.Ast.ReqParams
             {
                 Mode = StringLookup.Get(1894702499),
                 SourceLanguage = sourceLanguage,
@@ -506,7 +506,7 @@ public sealed partial class SpeechTranslator
     private async Task SaveLogs(string filePath)
     {
         // The raw TTS bytes are written as received, with no conversion.
-        await File.WriteAllBytesAsync(filePath, _ttsWholeMem.ToArray());
+        await Task.Run(() => File.WriteAllBytes(filePath, _ttsWholeMem.ToArray()));
 
         // Log file names are built from the current time. Text is appended, so an existing file
         // with the same name gains another entry and is not replaced.
@@ -523,5 +523,111 @@ public sealed partial class SpeechTranslator
             + StringLookup.Get(1894702415) + DateTime.Now.ToString(StringLookup.Get(1894693102)) + StringLookup.Get(1894702370)
             + _textFinalDest.ToString() + StringLookup.Get(1894702377);
         File.AppendAllText(destLogPath, content, Encoding.UTF8);
+    }
+
+    public void hk(ProgressCallback progressCallback)
+    {
+        _progressCallback = progressCallback;
+    }
+
+    public void hk(Action<int, int, int, string, decimal, int> usageCallback)
+    {
+        sendLangTypeCallback = usageCallback;
+    }
+
+    private void CreateLogsFolder()
+    {
+        Directory.CreateDirectory(Path.Combine(logRootPath, StringLookup.Get(1894694761)));
+    }
+
+    /// <summary>
+    /// Starts the TTS player loop, and the usage timer that hands the service's usage reports on.
+    /// </summary>
+    private void Initialize()
+    {
+        Task.Run(StartAudioMessageThread);
+        UsageTimer = new System.Timers.Timer(1000);
+        UsageTimer.Elapsed += OnUsageTimerElapsed;
+        UsageTimer.Start();
+    }
+
+    /// <summary>
+    /// Each usage report goes to the usage callback with this translator's currency and source
+    /// language type, the report's audio in whole seconds, the report itself, the audio in minutes,
+    /// and the number of reports still waiting.
+    /// </summary>
+    private void OnUsageTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
+    {
+        while (_usageResponses.TryTake(out string usage))
+        {
+            long durationMsec = JObject.Parse(usage).Value<long?>("durationMsec") ?? 0;
+            sendLangTypeCallback?.Invoke(_currency, _userSrcLangType, (int)(durationMsec / 1000), usage, durationMsec / 60000m, _usageResponses.Count);
+        }
+    }
+
+    private void OnProgressChanged(ProgressEventArgs e)
+    {
+        _progressCallback?.Invoke(this, e);
+    }
+
+    /// <summary>
+    /// Sends live input: PortAudio captures the chosen input device as 16 kHz mono samples, which go
+    /// out as 16-bit PCM, 1600 frames (3200 bytes, 100 ms) a TaskRequest. When the input ends the
+    /// session is finished; a cancelled token or an ended session stops the input without that.
+    /// </summary>
+    private async void SendMicrophoneAudio(WebSocket socket, string sessionId, CancellationToken cancelToken)
+    {
+        var captured = new BlockingCollection<byte[]>();
+        PortAudioSharp.Stream.Callback callback = (IntPtr input, IntPtr output, uint frameCount, ref StreamCallbackTimeInfo timeInfo, StreamCallbackFlags statusFlags, IntPtr userData) =>
+        {
+            var samples = new float[frameCount];
+            Marshal.Copy(input, samples, 0, samples.Length);
+            var pcm = new byte[samples.Length * 2];
+            for (int i = 0; i < samples.Length; i++)
+            {
+                short sample = (short)(Math.Max(-1f, Math.Min(1f, samples[i])) * short.MaxValue);
+                pcm[2 * i] = (byte)sample;
+                pcm[2 * i + 1] = (byte)(sample >> 8);
+            }
+            captured.Add(pcm);
+            return StreamCallbackResult.Continue;
+        };
+        try
+        {
+            _audioStream = new PortAudioSharp.Stream(_streamParameters, null, 16000, 1600, StreamFlags.ClipOff, callback, null);
+            _audioStream.Start();
+            while (!SessionEnded && !cancelToken.IsCancellationRequested && (_audioStream.IsActive || captured.Count > 0))
+            {
+                if (captured.TryTake(out byte[] pcm, 100))
+                {
+                    await Send(socket, sessionId, pcm, pcm.Length, cancelToken);
+                }
+            }
+            _audioStream.Stop();
+            if (!SessionEnded && !cancelToken.IsCancellationRequested)
+            {
+                var translateRequest = new TranslateRequest()
+                {
+                    RequestMeta = new RequestMeta
+                    {
+                        SessionID = sessionId
+                    },
+                    Event = EventType.FinishSession
+                };
+                await socket.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancelToken);
+            }
+        }
+        catch (OperationCanceledException)
+        {
+        }
+        catch (Exception)
+        {
+            // As in file mode, a failing input ends the session.
+            SessionEnded = true;
+        }
+        finally
+        {
+            _audioStream?.Dispose();
+        }
     }
 }

@@ -6,7 +6,7 @@ public static class StoragePaths
     public static readonly string DataDirectory;
     static StoragePaths()
     {
-        if (System.OperatingSystem.IsMacOS())
+        if (Environment.OSVersion.Platform == PlatformID.MacOSX)
         {
             // This is a relative path, so it resolves against the current working directory rather
             // than the user's home folder.

@@ -125,6 +125,34 @@ public sealed partial class OrdersForm : Form
         }
     }
 
+    private void ConfigureForm()
+    {
+        Text = LocalizedStrings.OrdersTitle;
+        Size = new System.Drawing.Size(1060, 450);
+        StartPosition = FormStartPosition.CenterParent;
+        ordersGrid.ReadOnly = true;
+        ordersGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        ordersGrid.AllowUserToAddRows = false;
+    }
+
+    /// <summary>
+    /// The columns follow Order's properties: column 1 is the status (1 paid, 0 unpaid), column 2
+    /// the amount in cents.
+    /// </summary>
+    private void OrdersGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    {
+        if (e.ColumnIndex == 1 && e.Value is int status && (status == 1 || status == 0))
+        {
+            e.Value = status == 1 ? LocalizedStrings.OrderPaid : LocalizedStrings.OrderUnpaid;
+            e.FormattingApplied = true;
+        }
+        else if (e.ColumnIndex == 2 && e.Value is double amount)
+        {
+            e.Value = (amount / 100).ToString("0.00");
+            e.FormattingApplied = true;
+        }
+    }
+
     public sealed class AppOptions
     {
         private bool isEnabled;
@@ -349,5 +377,177 @@ internal sealed class LocalizedStrings
 
     internal LocalizedStrings()
     {
+    }
+
+    internal static global::System.Resources.ResourceManager ResourceManager
+    {
+        get
+        {
+            if (resourceMan == null)
+            {
+                resourceMan = new global::System.Resources.ResourceManager("Program.LocalizedStrings", typeof(LocalizedStrings).Assembly);
+            }
+            return resourceMan;
+        }
+    }
+
+    internal static string OrdersColumn1
+    {
+        get { return ResourceManager.GetString("OrdersColumn1", resourceCulture); }
+    }
+
+    internal static string OrdersColumn2
+    {
+        get { return ResourceManager.GetString("OrdersColumn2", resourceCulture); }
+    }
+
+    internal static string OrdersColumn3
+    {
+        get { return ResourceManager.GetString("OrdersColumn3", resourceCulture); }
+    }
+
+    internal static string OrdersColumn4
+    {
+        get { return ResourceManager.GetString("OrdersColumn4", resourceCulture); }
+    }
+
+    internal static string OrdersColumn6
+    {
+        get { return ResourceManager.GetString("OrdersColumn6", resourceCulture); }
+    }
+
+    internal static string OrdersColumn7
+    {
+        get { return ResourceManager.GetString("OrdersColumn7", resourceCulture); }
+    }
+
+    internal static string NoOrdersFound
+    {
+        get { return ResourceManager.GetString("NoOrdersFound", resourceCulture); }
+    }
+
+    internal static string InfoCaption
+    {
+        get { return ResourceManager.GetString("InfoCaption", resourceCulture); }
+    }
+
+    internal static string ErrorCaption
+    {
+        get { return ResourceManager.GetString("ErrorCaption", resourceCulture); }
+    }
+
+    internal static string OrdersRequestFailed
+    {
+        get { return ResourceManager.GetString("OrdersRequestFailed", resourceCulture); }
+    }
+
+    internal static string OrdersLoadError
+    {
+        get { return ResourceManager.GetString("OrdersLoadError", resourceCulture); }
+    }
+
+    internal static string OrdersTitle
+    {
+        get { return ResourceManager.GetString("OrdersTitle", resourceCulture); }
+    }
+
+    internal static string OrderPaid
+    {
+        get { return ResourceManager.GetString("OrderPaid", resourceCulture); }
+    }
+
+    internal static string OrderUnpaid
+    {
+        get { return ResourceManager.GetString("OrderUnpaid", resourceCulture); }
+    }
+
+    internal static string ErrorTitle()
+    {
+        return ResourceManager.GetString("ErrorTitle", resourceCulture);
+    }
+
+    internal static string UsernameRequired()
+    {
+        return ResourceManager.GetString("UsernameRequired", resourceCulture);
+    }
+
+    internal static string PasswordRequired()
+    {
+        return ResourceManager.GetString("PasswordRequired", resourceCulture);
+    }
+
+    internal static string Blacklisted()
+    {
+        return ResourceManager.GetString("Blacklisted", resourceCulture);
+    }
+
+    internal static string ActivationFailed()
+    {
+        return ResourceManager.GetString("ActivationFailed", resourceCulture);
+    }
+
+    internal static string RequestFailed()
+    {
+        return ResourceManager.GetString("RequestFailed", resourceCulture);
+    }
+
+    internal static string NoticeTitle()
+    {
+        return ResourceManager.GetString("NoticeTitle", resourceCulture);
+    }
+
+    internal static string ErrorPrefix()
+    {
+        return ResourceManager.GetString("ErrorPrefix", resourceCulture);
+    }
+
+    internal static string ConnectionErrorPrefix()
+    {
+        return ResourceManager.GetString("ConnectionErrorPrefix", resourceCulture);
+    }
+
+    internal static string PasswordMismatch()
+    {
+        return ResourceManager.GetString("PasswordMismatch", resourceCulture);
+    }
+
+    internal static string RegistrationSucceeded()
+    {
+        return ResourceManager.GetString("RegistrationSucceeded", resourceCulture);
+    }
+
+    internal static string RegistrationFailed()
+    {
+        return ResourceManager.GetString("RegistrationFailed", resourceCulture);
+    }
+
+    internal static string WarningTitle()
+    {
+        return ResourceManager.GetString("WarningTitle", resourceCulture);
+    }
+
+    internal static string TranscriptionCompleted()
+    {
+        return ResourceManager.GetString("TranscriptionCompleted", resourceCulture);
+    }
+
+    internal static string TranscriptionCancelled()
+    {
+        return ResourceManager.GetString("TranscriptionCancelled", resourceCulture);
+    }
+
+    internal static string TranscriptionInterrupted()
+    {
+        return ResourceManager.GetString("TranscriptionInterrupted", resourceCulture);
+    }
+
+    internal static string TranscriptionFailed()
+    {
+        return ResourceManager.GetString("TranscriptionFailed", resourceCulture);
+    }
+
+    internal static string Converting()
+    {
+        return ResourceManager.GetString("Converting", resourceCulture);
     }
 }
