@@ -340,6 +340,8 @@ public sealed partial class SpeechTranslator
         // both tasks end, which both do once SessionEnded is set.
         Task understandingTask = Task.Run(UnderstandingRunner);
         Task recvTask = Task.Run(Recv);
+        // Once nothing more can arrive, Take throws and so ends the dispatch loop.
+        _ = recvTask.ContinueWith(_ => _teResponses.CompleteAdding());
         await Task.WhenAll(understandingTask, recvTask);
         if (webSocketClient.State == WebSocketState.Open)
         {
@@ -489,7 +491,9 @@ public sealed partial class SpeechTranslator
                     },
                     Event = EventType.FinishSession
                 };
-                await webSocketClient.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancelToken);
+                // Sent without the token, which would abort the connection: a stopped upload still
+                // finishes its session.
+                await webSocketClient.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, CancellationToken.None);
             }
             catch (OperationCanceledException)
             {
@@ -572,8 +576,8 @@ public sealed partial class SpeechTranslator
 
     /// <summary>
     /// Sends live input: PortAudio captures the chosen input device as 16 kHz mono samples, which go
-    /// out as 16-bit PCM, 1600 frames (3200 bytes, 100 ms) a TaskRequest. When the input ends the
-    /// session is finished; a cancelled token or an ended session stops the input without that.
+    /// out as 16-bit PCM, 1600 frames (3200 bytes, 100 ms) a TaskRequest. When the input ends or is
+    /// stopped by the token, the session is finished, as in file mode.
     /// </summary>
     private async void SendMicrophoneAudio(WebSocket socket, string sessionId, CancellationToken cancelToken)
     {
@@ -604,7 +608,7 @@ public sealed partial class SpeechTranslator
                 }
             }
             _audioStream.Stop();
-            if (!SessionEnded && !cancelToken.IsCancellationRequested)
+            if (!SessionEnded)
             {
                 var translateRequest = new TranslateRequest()
                 {
@@ -614,7 +618,7 @@ public sealed partial class SpeechTranslator
                     },
                     Event = EventType.FinishSession
                 };
-                await socket.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, cancelToken);
+                await socket.SendAsync(new ArraySegment<byte>(translateRequest.ToByteArray()), WebSocketMessageType.Binary, true, CancellationToken.None);
             }
         }
         catch (OperationCanceledException)
