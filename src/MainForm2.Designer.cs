@@ -145,27 +145,31 @@ partial class MainForm2
         Put(outputPathLabel, groupBox5, 90, 76, 334, 22);
         Put(label15, groupBox5, 12, 106, 74, 20, "Logs");
         Put(crownLabel2, groupBox5, 90, 104, 334, 22);
-        Put(label16, groupBox5, 12, 136, 74, 20, "Note");
+        Put(label16, groupBox5, 12, 136, 74, 20);
         Put(textBox2, groupBox5, 90, 133, 240, 23);
-        Put(button6, groupBox5, 336, 131, 88, 27, "Apply");
-        Put(label17, groupBox5, 12, 166, 74, 20, "Status");
+        Put(button6, groupBox5, 336, 131, 88, 27);
+        Put(label17, groupBox5, 12, 166, 74, 20);
         Put(smallLabel, groupBox5, 90, 166, 334, 20);
         Put(bigLabel2, groupBox5, 12, 190, 200, 22);
         Put(bigLabel3, groupBox5, 218, 190, 176, 22);
         Put(pictureBox9, groupBox5, 400, 190, 24, 22);
         Label[] rows = { label9, label10, label11, label12, label13 };
         PictureBox[] icons = { pictureBox2, pictureBox3, pictureBox4, pictureBox5, pictureBox6 };
-        string[] texts = { "Source", "Translation", "Speech", "Time", "Usage" };
         for (int i = 0; i < rows.Length; i++)
         {
             Put(icons[i], groupBox5, 12, 218 + i * 22, 18, 18);
-            Put(rows[i], groupBox5, 36, 219 + i * 22, 388, 18, texts[i]);
+            Put(rows[i], groupBox5, 36, 219 + i * 22, 388, 18);
         }
-        Put(button4, groupBox5, 12, 332, 110, 28, "Open output");
+        Put(button4, groupBox5, 12, 332, 110, 28);
         Put(pictureBox7, groupBox5, 126, 336, 20, 20);
-        Put(button5, groupBox5, 152, 332, 110, 28, "Open logs");
+        Put(button5, groupBox5, 152, 332, 110, 28);
         Put(pictureBox8, groupBox5, 266, 336, 20, 20);
-        Put(checkBox1, groupBox5, 296, 334, 128, 24, "Play translation");
+        Put(checkBox1, groupBox5, 296, 334, 128, 24);
+        // Input controls that the program gives no job stay hidden.
+        foreach (Control unused in new Control[] { textBox2, button6, button4, button5, checkBox1 })
+        {
+            unused.Visible = false;
+        }
 
         // The web view is placed here but added to the window by InitializeWebView.
         webView.Location = new Point(452, 392);

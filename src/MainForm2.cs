@@ -402,7 +402,7 @@ public sealed partial class MainForm2 : Form
             }
             transcribeFilePath = dialog.FileName;
             textBox1.Text = transcribeFilePath;
-            fileInfoLabel.Text = Path.GetFileName(transcribeFilePath) + string.Format(" ({0:0.0} MB)", new FileInfo(transcribeFilePath).Length / 1048576.0);
+            fileInfoLabel.Text = Path.GetFileName(transcribeFilePath) + string.Format(" ({0:0} KB)", new FileInfo(transcribeFilePath).Length / 1024.0);
         }
     }
 

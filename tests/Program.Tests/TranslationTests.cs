@@ -53,7 +53,7 @@ public class TranslationTests : IDisposable
                 Ui.Get<ComboBox>(form, "comboBox1").SelectedIndex = 0;
                 Ui.Get<RadioButton>(form, live ? "radioButton2" : "radioButton1").Checked = true;
                 Ui.Set(form, "transcribeFilePath", file);
-                Ui.Call(form, "StartButton_Click", form, EventArgs.Empty);
+                Ui.Get<Button>(form, "airButton").PerformClick();
                 await check(form);
             }
         }, 120);
@@ -118,7 +118,7 @@ public class TranslationTests : IDisposable
         Translate(longSpeech, false, async form =>
         {
             await Ui.Until(() => Ui.Get<ProgressBar>(form, "progressBar").Value > 0);
-            Ui.Call(form, "StopButton_Click", form, EventArgs.Empty);
+            Ui.Get<Button>(form, "button2").PerformClick();
             await RunEnded(form);
             Assert.Equal(LocalizedStrings.TranscriptionCancelled(), Ui.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
             Assert.False(File.Exists(targetLog));
