@@ -3,7 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Concentus;
+using System.Linq;
+using System.Text;
 
 namespace Concentus.Oggfile
 {
@@ -12,27 +13,23 @@ namespace Concentus.Oggfile
         private const int MaxFrameSize = 5760; // 120 ms at 48 kHz, the longest Opus packet.
 
         private readonly IOpusDecoder decoder;
-        private readonly Stream input;
+        private readonly BinaryReader input;
         private readonly Queue<byte[]> packets = new Queue<byte[]>();
-        private readonly byte[] header = new byte[27];
-        private readonly List<byte> partial = new List<byte>();
-        private bool hasPartial;
-        private int serial;
-        private bool inOpusStream;
+        private readonly MemoryStream partial = new MemoryStream(); // a packet going on into the next page
+        private long serial = -1; // the Opus stream being read; pages of other streams are skipped
         private int packetsInStream;
-        private bool endOfData;
 
         public OpusOggReadStream(IOpusDecoder decoder, Stream oggStream)
         {
-            this.decoder = decoder ?? throw new ArgumentNullException(nameof(decoder));
-            input = oggStream ?? throw new ArgumentNullException(nameof(oggStream));
+            this.decoder = decoder;
+            input = new BinaryReader(oggStream);
         }
 
         public bool HasNextPacket
         {
             get
             {
-                while (packets.Count == 0 && !endOfData) ReadPage();
+                while (packets.Count == 0 && ReadPage()) { }
                 return packets.Count > 0;
             }
         }
@@ -41,14 +38,10 @@ namespace Concentus.Oggfile
         public short[] DecodeNextPacket()
         {
             if (!HasNextPacket) return null;
-            byte[] packet = packets.Dequeue();
+            var pcm = new short[MaxFrameSize * decoder.NumChannels];
             try
             {
-                int channels = decoder.NumChannels;
-                var pcm = new short[MaxFrameSize * channels];
-                int frames = decoder.Decode(packet, pcm, MaxFrameSize, false);
-                if (frames < 0) return null;
-                Array.Resize(ref pcm, frames * channels);
+                Array.Resize(ref pcm, decoder.Decode(packets.Dequeue(), pcm, MaxFrameSize, false) * decoder.NumChannels);
                 return pcm;
             }
             catch (Exception)
@@ -57,88 +50,37 @@ namespace Concentus.Oggfile
             }
         }
 
-        // Reads one page and queues the audio packets it completes.
-        private void ReadPage()
+        // Reads one page and queues the audio packets it completes; false at the end of the data.
+        private bool ReadPage()
         {
-            if (!FindCapturePattern() || !ReadFully(header, 4, 23)) { endOfData = true; return; }
-            int flags = header[5];
-            int pageSerial = BitConverter.ToInt32(header, 14);
-            int segmentCount = header[26];
-            var lacing = new byte[segmentCount];
-            if (!ReadFully(lacing, 0, segmentCount)) { endOfData = true; return; }
-            int bodyLength = 0;
-            foreach (byte l in lacing) bodyLength += l;
-            var body = new byte[bodyLength];
-            if (!ReadFully(body, 0, bodyLength)) { endOfData = true; return; }
+            byte[] header = input.ReadBytes(27);
+            if (header.Length < 27 || Encoding.ASCII.GetString(header, 0, 4) != "OggS") return false;
+            byte[] lacing = input.ReadBytes(header[26]);
+            int size = lacing.Sum(l => l);
+            byte[] body = input.ReadBytes(size);
+            if (body.Length < size) return false;
+            uint pageSerial = BitConverter.ToUInt32(header, 14);
 
-            if ((flags & 0x02) != 0)
+            // A stream's first page holding OpusHead begins an Opus stream (a new one when chained).
+            if ((header[5] & 0x02) != 0 && body.Length >= 8 && Encoding.ASCII.GetString(body, 0, 8) == "OpusHead")
             {
-                // Beginning of a logical stream: for chained files a new stream with its own headers.
-                bool isOpus = bodyLength >= 8 && StartsWith(body, "OpusHead");
-                if (!isOpus) return;
                 serial = pageSerial;
-                inOpusStream = true;
                 packetsInStream = 0;
-                partial.Clear();
-                hasPartial = false;
+                partial.SetLength(0);
                 decoder.ResetState();
             }
-            if (!inOpusStream || pageSerial != serial) return;
+            if (pageSerial != serial) return true;
 
-            bool continued = (flags & 0x01) != 0;
-            if (!continued) { partial.Clear(); hasPartial = false; }
-            bool dropping = continued && !hasPartial; // the start of this packet was lost
             int pos = 0;
-            foreach (byte l in lacing)
+            foreach (byte length in lacing)
             {
-                if (!dropping) { partial.AddRange(new ArraySegment<byte>(body, pos, l)); hasPartial = true; }
-                pos += l;
-                if (l < 255)
-                {
-                    if (!dropping) AddPacket(partial.ToArray());
-                    partial.Clear();
-                    hasPartial = false;
-                    dropping = false;
-                }
+                partial.Write(body, pos, length);
+                pos += length;
+                if (length == 255) continue; // the packet goes on in the next segment
+                // The first two packets of each stream are OpusHead and OpusTags.
+                if (packetsInStream++ >= 2 && partial.Length > 0) packets.Enqueue(partial.ToArray());
+                partial.SetLength(0);
             }
-            if ((flags & 0x04) != 0) inOpusStream = false;
-        }
-
-        // The first two packets of each stream are OpusHead and OpusTags.
-        private void AddPacket(byte[] packet)
-        {
-            if (packetsInStream++ >= 2 && packet.Length > 0) packets.Enqueue(packet);
-        }
-
-        private bool FindCapturePattern()
-        {
-            int matched = 0;
-            while (matched < 4)
-            {
-                int b = input.ReadByte();
-                if (b < 0) return false;
-                if (b == "OggS"[matched]) matched++;
-                else matched = b == 'O' ? 1 : 0;
-            }
-            return true;
-        }
-
-        private bool ReadFully(byte[] buffer, int offset, int count)
-        {
-            while (count > 0)
-            {
-                int n = input.Read(buffer, offset, count);
-                if (n <= 0) return false;
-                offset += n;
-                count -= n;
-            }
-            return true;
-        }
-
-        private static bool StartsWith(byte[] data, string magic)
-        {
-            for (int i = 0; i < magic.Length; i++)
-                if (data[i] != magic[i]) return false;
             return true;
         }
     }
