@@ -20,7 +20,7 @@ sealed class SpeechSession(WebSocket ws, ILogger log, TimeSpan idleTimeout, Canc
     record Sentence(int Index, long StartMs, long EndMs, byte[] Pcm);
 
     string id = "", mode = "", source = "", target = "";
-    int rate = 16000, bits = 16, channels = 1, targetRate = 48000, sequence, sentences;
+    int rate = 16000, channels = 1, sequence, sentences;
     bool started;
     long received, sentenceStart;          // PCM bytes received; offset of the current sentence
     readonly List<byte> pcm = [];          // the current sentence
@@ -94,14 +94,12 @@ sealed class SpeechSession(WebSocket ws, ILogger log, TimeSpan idleTimeout, Canc
     {
         started = true;
         id = request.RequestMeta?.SessionID ?? "";
-        var (src, tgt) = (request.SourceAudio, request.TargetAudio);
+        var src = request.SourceAudio;
         rate = src?.Rate > 0 ? src.Rate : 16000;
-        bits = src?.Bits > 0 ? src.Bits : 16;
         channels = src?.Channel > 0 ? src.Channel : 1;
-        targetRate = tgt?.Rate > 0 ? tgt.Rate : 48000;
         (mode, source, target) = (request.Request?.Mode ?? "", request.Request?.SourceLanguage ?? "", request.Request?.TargetLanguage ?? "");
-        log.LogInformation("session {Id} started: mode '{Mode}' ({Kind}), {Source} -> {Target}, {Rate} Hz {Bits}-bit {Channels} ch in, target rate {TargetRate}",
-            id, mode, mode == "s2t" ? "subtitles only" : "with TTS", source, target, rate, bits, channels, targetRate);
+        log.LogInformation("session {Id} started: mode '{Mode}' ({Kind}), {Source} -> {Target}, {Rate} Hz {Channels} ch in",
+            id, mode, mode == "s2t" ? "subtitles only" : "with TTS", source, target, rate, channels);
     }
 
     // Adds PCM to the current sentence and returns the sentences it closes: after >= 400 ms of silence
