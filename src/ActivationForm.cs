@@ -154,7 +154,10 @@ UserId = userId, UserGuid = userGuid, ProductName = RuntimeConstants.GetProductN
     }
 
     private void HintLabel_Click(object sender, System.EventArgs e) {
-        new RegisterForm().ShowDialog(this);
+        // A dialog is not disposed when it closes, so its HttpClient is released here.
+        using (RegisterForm form = new RegisterForm()) {
+            form.ShowDialog(this);
+        }
     }
 
     private void LoadSettings() {

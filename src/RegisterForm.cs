@@ -229,13 +229,17 @@ public sealed partial class RegisterForm : Form
     }
 
     /// <summary>
-    /// Releases designer components; the HttpClient is not disposed here.
+    /// Releases designer components and the HttpClient.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
         if (disposing && (this.components != null))
         {
             this.components.Dispose();
+        }
+        if (disposing)
+        {
+            httpClient?.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -79,7 +79,8 @@ public sealed partial class SpeechTranslator
 
         // 初始化 PortAudio 用于麦克风输入
         PortAudio.Initialize();
-        int inputDeviceIndex = -1;
+        // Without a device of that name, the default input device is used.
+        int inputDeviceIndex = PortAudio.DefaultInputDevice;
         for (int i = 0; i < PortAudio.DeviceCount; i++)
         {
             if (PortAudio.GetDeviceInfo(i).name == audioOutput)
@@ -127,8 +128,8 @@ public sealed partial class SpeechTranslator
     private async Task SendFile(string filePath, int chunkSize, WebSocket socket, string sessionId, CancellationToken cancelToken)
     {
         // Reads the file in chunkSize pieces and forwards each one to the service. A cancelled
-        // token throws before the file is opened, and the loop also stops as soon as SessionEnded
-        // is set.
+        // token throws before the file is opened, and the loop stops as soon as SessionEnded is set
+        // or the token is cancelled.
         cancelToken.ThrowIfCancellationRequested();
         var fileInfo = new FileInfo(filePath);
         long totalBytes = fileInfo.Length;
@@ -137,7 +138,7 @@ public sealed partial class SpeechTranslator
         {
             byte[] buffer = new byte[chunkSize];
             int bytesRead;
-            while ((bytesRead = await fileStream.ReadAsync(buffer, 0, buffer.Length)) > 0 && !SessionEnded)
+            while ((bytesRead = await fileStream.ReadAsync(buffer, 0, buffer.Length)) > 0 && !SessionEnded && !cancelToken.IsCancellationRequested)
             {
                 await Send(socket, sessionId, buffer, bytesRead, cancelToken);
                 // Counts the bytes actually read, so a short last chunk ends the upload at exactly
@@ -216,13 +217,15 @@ public sealed partial class SpeechTranslator
         }
         catch (Exception)
         {
+            // A sentence that fails to decode or play is dropped; playing goes on with the next.
+            _ = Task.Run(StartAudioMessageThread);
         }
     }
 
     /// <summary>
     /// Wraps one audio chunk in a TaskRequest. Only the first len bytes are copied, so a short
-    /// final read sends no stale bytes. Cancellation is swallowed, so the caller's loop keeps going
-    /// until SessionEnded is set or the input runs out.
+    /// final read sends no stale bytes. Cancellation is swallowed: the callers' loops stop on the
+    /// token themselves.
     /// </summary>
     private static async Task Send(WebSocket socket, string sessionId, byte[] bytes, int len, CancellationToken cancellationToken)
     {
@@ -288,8 +291,11 @@ public sealed partial class SpeechTranslator
         int chunkSize = 3200;
         string url = host + StringLookup.Get(1894693154) + path;
         // Per-session state is reset before connecting so that the logs from one session do not
-        // carry text or audio from the previous one.
+        // carry text or audio from the previous one. A client socket connects only once, and the
+        // last session completed its response queue, so both are new for each session.
         SessionEnded = false;
+        webSocketClient = new ClientWebSocket();
+        _teResponses = new BlockingCollection<TranslateResponse>();
         _textFinalSrc = new StringBuilder();
         _textFinalDest = new StringBuilder();
         _ttsWholeMem = new MemoryStream();
@@ -342,6 +348,9 @@ public sealed partial class SpeechTranslator
         Task recvTask = Task.Run(Recv);
         // Once nothing more can arrive, Take throws and so ends the dispatch loop.
         _ = recvTask.ContinueWith(_ => _teResponses.CompleteAdding());
+        // Once the dispatch loop ends, the session is over: this side closes, and the service's
+        // close reply ends Recv, which would otherwise wait for the service to close first.
+        _ = understandingTask.ContinueWith(_ => webSocketClient.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, StringLookup.Get(1894702505), CancellationToken.None));
         await Task.WhenAll(understandingTask, recvTask);
         if (webSocketClient.State == WebSocketState.Open)
         {
@@ -395,10 +404,12 @@ public sealed partial class SpeechTranslator
                     if (_tts)
                     {
                         // An empty TtssentenceEnd closes the current sentence. The filled stream
-                        // is handed to the player and a new one replaces it, so the writer and the
-                        // player never share a stream.
+                        // is rewound, so the player reads it from its start, and handed to the
+                        // player; a new one replaces it, so the writer and the player never share
+                        // a stream.
                         if (response.Data.Length == 0 && _tssMem.Length > 0)
                         {
+                            _tssMem.Position = 0;
                             _tssResponses.Add(_tssMem);
                             _tssMem = new MemoryStream();
                         }

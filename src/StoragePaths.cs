@@ -1,16 +1,16 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 
 public static class StoragePaths
 {
     public static readonly string DataDirectory;
     static StoragePaths()
     {
-        if (Environment.OSVersion.Platform == PlatformID.MacOSX)
+        if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
         {
-            // This is a relative path, so it resolves against the current working directory rather
-            // than the user's home folder.
-            DataDirectory = "Library/Application Support/LiveTranslator/" + RuntimeConstants.GetVersion();
+            // Under the user's home folder, whatever the working directory.
+            DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Library/Application Support/LiveTranslator/" + RuntimeConstants.GetVersion());
         }
         else
         {

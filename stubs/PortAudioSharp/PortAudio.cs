@@ -43,8 +43,10 @@ namespace PortAudioSharp
 
         public static int DeviceCount => 1;
 
+        public static int DefaultInputDevice => 0;
+
         public static DeviceInfo GetDeviceInfo(int device) =>
-            new DeviceInfo { name = "Stand-in microphone", maxInputChannels = 1, defaultLowInputLatency = 0.01 };
+            device < 0 || device >= DeviceCount ? throw new ArgumentOutOfRangeException(nameof(device)) : new DeviceInfo { name = "Stand-in microphone", maxInputChannels = 1, defaultLowInputLatency = 0.01 };
     }
 
     // An input stream of one Float32 channel; the parameters' other fields, the flags and the

@@ -72,10 +72,9 @@ sealed class SpeechSession(WebSocket ws, ILogger log, TimeSpan idleTimeout, Canc
                         if (pcm.Count > 0) await SendSentenceAsync(Cut(pcm.Count));
                         await SendAsync(new() { Event = EventType.SessionFinished });
                         log.LogInformation("session {Id} finished: {Bytes} bytes ({Ms} ms), {Sentences} sentences", id, received, Ms(received), sentences);
-                        // The client reads to the session's end and may close first; else the server closes after a second.
-                        var next = ReceiveAsync();
-                        if (await Task.WhenAny(next, Task.Delay(TimeSpan.FromSeconds(1), ct)) == next) await ws.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", ct);
-                        else await CloseAsync(next);
+                        // The session is over; the connection stays until the client closes it.
+                        while (await ReceiveAsync() is not null) { }
+                        await ws.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", ct);
                         return;
                 }
             }

@@ -3,6 +3,8 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using NAudio.Wave;
+using PortAudioSharp;
 using Xunit;
 
 /// <summary>
@@ -109,6 +111,28 @@ public class TranslationTests : IDisposable
             await Ui.Until(() => File.Exists(targetLog));
             AssertTranslated(Ui.Get<string>(form, "outputFilePath"));
         });
+    }
+
+    [Fact]
+    public void OneTranslatorPlaysTheSpeechAndRunsASecondSession()
+    {
+        Ui.Run(async () =>
+        {
+            Session.SignIn(server.Port);
+            var translator = new SpeechTranslator(PortAudio.GetDeviceInfo(0).name, WaveOut.GetCapabilities(0).ProductName, true);
+            // The player's buffer, with no device draining it.
+            var played = new BufferedWaveProvider(new WaveFormat(48000, 16, 1)) { BufferDuration = TimeSpan.FromSeconds(30) };
+            Ui.Set(translator, "_bufWaveProvider", played);
+            string output = Path.Combine(Path.GetTempPath(), "again" + StringLookup.Get(1894693589));
+            for (int run = 0; run < 2; run++)
+            {
+                File.Delete(output);
+                await translator.StartSession(speech, output, "zh", "en", CancellationToken.None);
+                await Ui.Until(() => File.Exists(output));
+                Assert.InRange(DecodedSeconds(output), 2.9, 3.2);
+            }
+            Assert.True(played.BufferedBytes > 0);
+        }, 120);
     }
 
     [Fact]
