@@ -422,6 +422,9 @@ public sealed partial class SpeechTranslator
                 else if (eventResponse == EventType.SessionFailed)
                 {
                     SessionEnded = true;
+                    // The run fails with the service's message, so a failed session is not shown
+                    // as translated.
+                    throw new InvalidOperationException(response.ResponseMeta?.Message);
                 }
                 else if (eventResponse == EventType.SessionCanceled)
                 {

@@ -159,6 +159,7 @@ public class TranslationTests : IDisposable
             {
                 await RunEnded(form);
                 Assert.InRange(Ui.Get<ProgressBar>(form, "progressBar").Value, 0, 99);
+                Assert.StartsWith(LocalizedStrings.TranscriptionFailed(), Ui.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
                 Assert.False(File.Exists(targetLog));
             });
         }
