@@ -359,7 +359,9 @@ public sealed partial class SpeechTranslator
 
         async Task UnderstandingRunner()
         {
-            while (!SessionEnded)
+            // Responses already received are still dispatched once SessionEnded is set, as Recv
+            // sets it when the service closes right after its last event.
+            while (!SessionEnded || _teResponses.Count > 0)
             {
                 cancelToken.ThrowIfCancellationRequested();
                 TranslateResponse response;

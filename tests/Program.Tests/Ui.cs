@@ -27,12 +27,21 @@ internal static class Ui
         var ready = new TaskCompletionSource<SynchronizationContext>();
         var thread = new Thread(() =>
         {
-            var windows = new WindowsFormsSynchronizationContext();
-            SynchronizationContext.SetSynchronizationContext(windows);
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) => CloseMessageBoxes();
-            timer.Start();
-            ready.SetResult(windows);
+            try
+            {
+                var windows = new WindowsFormsSynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(windows);
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => CloseMessageBoxes();
+                timer.Start();
+                ready.SetResult(windows);
+            }
+            catch (Exception ex)
+            {
+                // Without a display, say, the tests fail at once rather than wait here for ever.
+                ready.SetException(ex);
+                return;
+            }
             Application.Run();
         }) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
