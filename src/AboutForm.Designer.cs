@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 partial class AboutForm
 {
-    private void abv()
+    private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
         this.pictureBox1 = new PictureBox();

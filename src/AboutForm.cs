@@ -20,7 +20,7 @@ public sealed partial class AboutForm : Form
     /// </summary>
     public AboutForm()
     {
-        this.abv();
+        this.InitializeComponent();
     }
 
     /// <summary>

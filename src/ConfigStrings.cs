@@ -1,22 +1,22 @@
 public static partial class ConfigStrings {
-    public static string defaultName = StringLookup.Get(1894696571);
+    public static string baseUrl = StringLookup.Get(1894696571);
 
     public static string GetActivationUrl() {
-        return defaultName + "activate";
+        return baseUrl + "activate";
     }
 
     public static string GetOrderUrl() {
-        return defaultName + "order";
+        return baseUrl + "order";
     }
 
     public static string GetCheckoutUrl() {
-        return defaultName + "checkout";
+        return baseUrl + "checkout";
     }
 
     /// <summary>
     /// The registration address.
     /// </summary>
-    public static string adn() {
-        return defaultName + "register";
+    public static string GetRegisterUrl() {
+        return baseUrl + "register";
     }
 }

@@ -93,7 +93,7 @@ public sealed partial class OrdersForm : Form
             HttpClientHandler handler = new HttpClientHandler();
             using (HttpClient client = new HttpClient(handler))
             {
-                string url = $"{ConfigStrings.defaultName}{StringLookup.Get(1894698112)}{userId}{StringLookup.Get(1894694939)}{userToken}";
+                string url = $"{ConfigStrings.baseUrl}{StringLookup.Get(1894698112)}{userId}{StringLookup.Get(1894694939)}{userToken}";
                 string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
                 client.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
                 client.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 partial class RegisterForm
 {
-    private void zd()
+    private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
         this.label2 = new Label();

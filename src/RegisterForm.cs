@@ -37,14 +37,14 @@ public sealed partial class RegisterForm : Form
 
     public RegisterForm()
     {
-        this.zd();
-        this.zc();
+        this.InitializeComponent();
+        this.AttachEventHandlers();
 
         // One client serves every request from this form, so the per-request headers below are
         // replaced on its shared default headers, not on each message.
         httpClient = new HttpClient(new HttpClientHandler
         {
-            ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) =>
+            ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, certChain, policyErrors) =>
             {
                 // Accepts a server certificate only when the platform reported no policy errors at
                 // all.
@@ -52,7 +52,7 @@ public sealed partial class RegisterForm : Form
             }
         });
         // Relative request paths used below resolve against this base address.
-        httpClient.BaseAddress = new Uri(ConfigStrings.defaultName);
+        httpClient.BaseAddress = new Uri(ConfigStrings.baseUrl);
         httpClient.DefaultRequestHeaders.Accept.Clear();
         httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(StringLookup.Get(1894692787)));
     }
@@ -91,12 +91,12 @@ public sealed partial class RegisterForm : Form
     }
 
     /// <summary>
-    /// Runs the single-letter startup routine once the form raises this event; async void, so an
-    /// exception thrown after the await is not caught here.
+    /// Runs the start-up routine once the form loads; async void, so an exception thrown after the
+    /// await is not caught here.
     /// </summary>
     private async void OnStartup(object sender, EventArgs e)
     {
-        await apf();
+        await FillDeviceDetailsAsync();
     }
 
     private async Task RegisterAsync()
@@ -187,7 +187,7 @@ public sealed partial class RegisterForm : Form
 
             httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
             httpClient.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);
-            var response = await httpClient.PostAsync(ConfigStrings.adn(), content);
+            var response = await httpClient.PostAsync(ConfigStrings.GetRegisterUrl(), content);
 
             if (response.IsSuccessStatusCode)
             {
@@ -271,7 +271,7 @@ public sealed partial class RegisterForm : Form
                 MessageBox.Show(result.message, StringLookup.Get(1894701732), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Called only after the server accepts the send request, so a failed send leaves
                 // the control state unchanged.
-                zc(70);
+                StartSendCodeCountdown(70);
             }
             else
             {
@@ -335,7 +335,7 @@ public sealed partial class RegisterForm : Form
     /// <summary>
     /// Wires the form's events; runs right after the controls are built.
     /// </summary>
-    private void zc()
+    private void AttachEventHandlers()
     {
         btnSendCode.Click += OnSendCode;
         button1.Click += OnRegister;
@@ -351,7 +351,7 @@ public sealed partial class RegisterForm : Form
     /// The send-code countdown: the button stays disabled and shows the seconds left, then gets its
     /// text back and is enabled again. A new countdown cancels the one before it.
     /// </summary>
-    private async void zc(int seconds)
+    private async void StartSendCodeCountdown(int seconds)
     {
         countdownCts?.Cancel();
         var cts = new System.Threading.CancellationTokenSource();
@@ -375,7 +375,7 @@ public sealed partial class RegisterForm : Form
     /// <summary>
     /// The start-up routine: fills the device details, the hardware id computed off the UI thread.
     /// </summary>
-    private async Task apf()
+    private async Task FillDeviceDetailsAsync()
     {
         txtExtra1.Text = await Task.Run(DeviceIdentity.GetDeviceId);
         txtExtra2.Text = DeviceIdentity.GetMacAddress();
