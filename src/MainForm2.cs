@@ -175,8 +175,8 @@ public sealed partial class MainForm2 : Form
                 translator = new SpeechTranslator(modelPath, configPath, true, true, false);
                 // Both callbacks must be attached before the run starts, otherwise early progress
                 // reports are lost.
-                translator.hk(new SpeechTranslator.ProgressCallback(HandleWebEvent));
-                translator.hk(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
+                translator.SetProgressCallback(new SpeechTranslator.ProgressCallback(HandleWebEvent));
+                translator.SetUsageCallback(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
                 try
                 {
                     // The file-info label is updated only when the run finishes without an
@@ -222,8 +222,8 @@ public sealed partial class MainForm2 : Form
             // Recording mode passes an empty input path, and the output file is named after the
             // current timestamp instead of a source file.
             translator = new SpeechTranslator(modelPath, configPath, true, false, true);
-            translator.hk(new SpeechTranslator.ProgressCallback(HandleWebEvent));
-            translator.hk(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
+            translator.SetProgressCallback(new SpeechTranslator.ProgressCallback(HandleWebEvent));
+            translator.SetUsageCallback(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
             try
             {
                 await translator.StartSession(string.Empty, outputFilePath, sourceLanguage, targetLanguage, cancellationSource.Token);

@@ -27,7 +27,7 @@ public sealed partial class SpeechTranslator
     public delegate void ProgressCallback(object sender, ProgressEventArgs e);
 
     private ProgressCallback _progressCallback;
-    private Action<int, int, int, string, decimal, int> sendLangTypeCallback;
+    private Action<int, int, int, string, decimal, int> usageCallback;
     private int _currency, _userSrcLangType;
     private OpusDecoder _opusDecoder;
     private readonly BlockingCollection<string> _usageResponses = new();
@@ -37,8 +37,8 @@ public sealed partial class SpeechTranslator
 
     // 用于在线程之间传递音频数据队列
     private BlockingCollection<TranslateResponse> _teResponses = new();
-    private BlockingCollection<MemoryStream> _tssResponses = new();
-    private MemoryStream _tssMem = new();
+    private BlockingCollection<MemoryStream> _ttsSentences = new();
+    private MemoryStream _ttsSentenceMem = new();
 
     // 音频播放相关
     public bool SessionEnded;
@@ -62,12 +62,12 @@ public sealed partial class SpeechTranslator
     /// <summary>
     /// SpeechTranslator 构造函数
     /// </summary>
-    /// <param name="audioOutput">音频输入设备名称</param>
-    /// <param name="deviceName">原声道播放设备名称</param>
+    /// <param name="inputDeviceName">音频输入设备名称</param>
+    /// <param name="outputDeviceName">原声道播放设备名称</param>
     /// <param name="tts">是否启用语音播放</param>
     /// <param name="subtitles">是否启用翻译字幕</param>
     /// <param name="liveInput">是否使用实时音频输入</param>
-    public SpeechTranslator(string audioOutput, string deviceName, bool tts = false, bool subtitles = true, bool liveInput = false)
+    public SpeechTranslator(string inputDeviceName, string outputDeviceName, bool tts = false, bool subtitles = true, bool liveInput = false)
     {
         _tts = tts;
         _audioSelect = subtitles;
@@ -83,7 +83,7 @@ public sealed partial class SpeechTranslator
         int inputDeviceIndex = PortAudio.DefaultInputDevice;
         for (int i = 0; i < PortAudio.DeviceCount; i++)
         {
-            if (PortAudio.GetDeviceInfo(i).name == audioOutput)
+            if (PortAudio.GetDeviceInfo(i).name == inputDeviceName)
             {
                 inputDeviceIndex = i;
                 break;
@@ -101,21 +101,20 @@ public sealed partial class SpeechTranslator
         };
 
         // 初始化 WaveOut 用于音频播放
-        var nDevIdx = -1;
-        for (var nLp = 0; nLp < WaveOut.DeviceCount; nLp++)
+        var outputDeviceIndex = -1;
+        for (var i = 0; i < WaveOut.DeviceCount; i++)
         {
-            var devCaps = WaveOut.GetCapabilities(nLp);
-            if (devCaps.ProductName == deviceName)
+            var devCaps = WaveOut.GetCapabilities(i);
+            if (devCaps.ProductName == outputDeviceName)
             {
-                nDevIdx = nLp;
-                var test = WaveOut.GetCapabilities(nDevIdx);
-                Console.WriteLine(test.ProductName);
+                outputDeviceIndex = i;
+                Console.WriteLine(devCaps.ProductName);
                 break;
             }
         }
         _waveOut = new WaveOutEvent
         {
-            DeviceNumber = nDevIdx,
+            DeviceNumber = outputDeviceIndex,
         };
         _bufWaveProvider = new BufferedWaveProvider(new WaveFormat(48000, 16, 1))
         {
@@ -182,11 +181,11 @@ public sealed partial class SpeechTranslator
             {
                 // When the queue is empty this check loops straight back without blocking or
                 // delaying. Take is only reached once an item is present.
-                if (_tssResponses.Count <= 0)
+                if (_ttsSentences.Count <= 0)
                 {
                     continue;
                 }
-                MemoryStream stream = _tssResponses.Take();
+                MemoryStream stream = _ttsSentences.Take();
                 var decoder = new OpusDecoder(48000, 1);
                 var oggFile = new OpusOggReadStream(decoder, stream);
                 while (oggFile.HasNextPacket)
@@ -398,7 +397,7 @@ public sealed partial class SpeechTranslator
                     _ttsWholeMem.Write(response.Data.ToByteArray());
                     if (_tts)
                     {
-                        _tssMem.Write(response.Data.ToByteArray());
+                        _ttsSentenceMem.Write(response.Data.ToByteArray());
                     }
                 }
                 else if (eventResponse == EventType.TtssentenceEnd)
@@ -409,11 +408,11 @@ public sealed partial class SpeechTranslator
                         // is rewound, so the player reads it from its start, and handed to the
                         // player; a new one replaces it, so the writer and the player never share
                         // a stream.
-                        if (response.Data.Length == 0 && _tssMem.Length > 0)
+                        if (response.Data.Length == 0 && _ttsSentenceMem.Length > 0)
                         {
-                            _tssMem.Position = 0;
-                            _tssResponses.Add(_tssMem);
-                            _tssMem = new MemoryStream();
+                            _ttsSentenceMem.Position = 0;
+                            _ttsSentences.Add(_ttsSentenceMem);
+                            _ttsSentenceMem = new MemoryStream();
                         }
                     }
                 }
@@ -438,8 +437,7 @@ public sealed partial class SpeechTranslator
                     // awaited, so it may still be writing after StartSession returns.
                     if (_ttsWholeMem.Length > 0)
                     {
-                        var name = outputPath;
-                        _ = SaveLogs(name);
+                        _ = SaveLogs(outputPath);
                     }
                     SessionEnded = true;
                 }
@@ -545,14 +543,14 @@ public sealed partial class SpeechTranslator
         File.AppendAllText(destLogPath, content, Encoding.UTF8);
     }
 
-    public void hk(ProgressCallback progressCallback)
+    public void SetProgressCallback(ProgressCallback progressCallback)
     {
         _progressCallback = progressCallback;
     }
 
-    public void hk(Action<int, int, int, string, decimal, int> usageCallback)
+    public void SetUsageCallback(Action<int, int, int, string, decimal, int> usageCallback)
     {
-        sendLangTypeCallback = usageCallback;
+        usageCallback = usageCallback;
     }
 
     private void CreateLogsFolder()
@@ -581,7 +579,7 @@ public sealed partial class SpeechTranslator
         while (_usageResponses.TryTake(out string usage))
         {
             long durationMsec = JObject.Parse(usage).Value<long?>("durationMsec") ?? 0;
-            sendLangTypeCallback?.Invoke(_currency, _userSrcLangType, (int)(durationMsec / 1000), usage, durationMsec / 60000m, _usageResponses.Count);
+            usageCallback?.Invoke(_currency, _userSrcLangType, (int)(durationMsec / 1000), usage, durationMsec / 60000m, _usageResponses.Count);
         }
     }
 
