@@ -131,14 +131,14 @@ public sealed partial class MainForm2 : Form
     public MainForm2()
     {
         InitializeControls();
-        ((Label)outputPathLabel).BorderStyle = BorderStyle.FixedSingle;
-        ((Label)crownLabel2).BorderStyle = BorderStyle.FixedSingle;
+        outputPathLabel.BorderStyle = BorderStyle.FixedSingle;
+        crownLabel2.BorderStyle = BorderStyle.FixedSingle;
         fileInfoLabel.BorderStyle = BorderStyle.FixedSingle;
 
         // These calls run after InitializeControls, so every control they touch already exists.
-        OnProgressChanged();
+        ResetProgress();
         LoadSettings();
-        HandleWebEvent();
+        PrepareFoldersAndWebView();
     }
 
     private static string dataRoot = StoragePaths.DataDirectory;
@@ -157,7 +157,7 @@ public sealed partial class MainForm2 : Form
     /// The cancellation source must be set before this is called, because both branches read its
     /// Token without a null check.
     /// </summary>
-    private async Task RunTranscriptionAsync(string modelPath, string configPath, string sourceLanguage, string targetLanguage, bool isRecording, string sourcePath)
+    private async Task RunTranscriptionAsync(string inputDeviceName, string outputDeviceName, string sourceLanguage, string targetLanguage, bool isRecording, string sourcePath)
     {
         if (!isRecording)
         {
@@ -168,21 +168,21 @@ public sealed partial class MainForm2 : Form
             //初始化临时文件路径
             outputFilePath = Path.Combine(dataRoot, StringLookup.Get(1894693603), Path.GetFileNameWithoutExtension(sourcePath) + StringLookup.Get(1894693589));
             // 开始转换
-            HandleWebEvent(sourcePath, inputPath, async _ =>
+            ConvertMedia(sourcePath, inputPath, async _ =>
             {
                 // The translator only starts inside the conversion callback, so it never reads a
                 // half-written input file.
-                translator = new SpeechTranslator(modelPath, configPath, true, true, false);
+                translator = new SpeechTranslator(inputDeviceName, outputDeviceName, true, true, false);
                 // Both callbacks must be attached before the run starts, otherwise early progress
                 // reports are lost.
-                translator.SetProgressCallback(new SpeechTranslator.ProgressCallback(HandleWebEvent));
-                translator.SetUsageCallback(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
+                translator.SetProgressCallback(OnUploadProgress);
+                translator.SetUsageCallback(OnUsageReported);
                 try
                 {
                     // The file-info label is updated only when the run finishes without an
                     // exception.
                     await translator.StartSession(inputPath, outputFilePath, sourceLanguage, targetLanguage, cancellationSource.Token);
-                    ((Control)fileInfoLabel).Text = LocalizedStrings.TranscriptionCompleted() + StringLookup.Get(1894692680) + inputPath;
+                    fileInfoLabel.Text = LocalizedStrings.TranscriptionCompleted() + StringLookup.Get(1894692680) + inputPath;
                 }
                 catch (OperationCanceledException ex)
                 {
@@ -190,11 +190,11 @@ public sealed partial class MainForm2 : Form
                     // somewhere else, and shows a different status for each case.
                     if (ex.CancellationToken == cancellationSource.Token)
                     {
-                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionCancelled();
+                        statusLabel.Text = LocalizedStrings.TranscriptionCancelled();
                     }
                     else
                     {
-                        ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionInterrupted();
+                        statusLabel.Text = LocalizedStrings.TranscriptionInterrupted();
                     }
                 }
                 catch (Exception ex)
@@ -202,7 +202,7 @@ public sealed partial class MainForm2 : Form
                     // A failed run shows the error in a message box and also in the status bar; it
                     // is not rethrown.
                     MessageBox.Show(LocalizedStrings.TranscriptionFailed() + ex.Message, LocalizedStrings.WarningTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
+                    statusLabel.Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
                 }
                 finally
                 {
@@ -216,14 +216,14 @@ public sealed partial class MainForm2 : Form
         else
         {
             //录制
-            string @is = DateTime.Now.ToString(StringLookup.Get(1894693569));
+            string timestamp = DateTime.Now.ToString(StringLookup.Get(1894693569));
             //初始化临时文件路径
-            outputFilePath = Path.Combine(dataRoot, StringLookup.Get(1894693603), @is + StringLookup.Get(1894693589));
+            outputFilePath = Path.Combine(dataRoot, StringLookup.Get(1894693603), timestamp + StringLookup.Get(1894693589));
             // Recording mode passes an empty input path, and the output file is named after the
             // current timestamp instead of a source file.
-            translator = new SpeechTranslator(modelPath, configPath, true, false, true);
-            translator.SetProgressCallback(new SpeechTranslator.ProgressCallback(HandleWebEvent));
-            translator.SetUsageCallback(new Action<int, int, int, string, decimal, int>(OnProgressChanged));
+            translator = new SpeechTranslator(inputDeviceName, outputDeviceName, true, false, true);
+            translator.SetProgressCallback(OnUploadProgress);
+            translator.SetUsageCallback(OnUsageReported);
             try
             {
                 await translator.StartSession(string.Empty, outputFilePath, sourceLanguage, targetLanguage, cancellationSource.Token);
@@ -234,17 +234,17 @@ public sealed partial class MainForm2 : Form
                 // any other token gets another.
                 if (ex.CancellationToken == cancellationSource.Token)
                 {
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionCancelled();
+                    statusLabel.Text = LocalizedStrings.TranscriptionCancelled();
                 }
                 else
                 {
-                    ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionInterrupted();
+                    statusLabel.Text = LocalizedStrings.TranscriptionInterrupted();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(LocalizedStrings.TranscriptionFailed() + ex.Message, LocalizedStrings.WarningTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ((ToolStripItem)statusLabel).Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
+                statusLabel.Text = LocalizedStrings.TranscriptionFailed() + ex.Message;
             }
             finally
             {
@@ -254,7 +254,7 @@ public sealed partial class MainForm2 : Form
             }
         }
         // 更新临时文件路径以供预览
-        ((Control)outputPathLabel).Text = outputFilePath;
+        outputPathLabel.Text = outputFilePath;
     }
     #endregion
 
@@ -267,7 +267,7 @@ public sealed partial class MainForm2 : Form
         // user data folder.
         Directory.CreateDirectory(webViewDataFolder);
         CoreWebView2Environment environment = await CoreWebView2Environment.CreateAsync(null, webViewDataFolder, null);
-        ((Control)this).Controls.Add(webView);
+        Controls.Add(webView);
         await webView.EnsureCoreWebView2Async(environment);
         // Both handlers are attached only after EnsureCoreWebView2Async, because CoreWebView2 is
         // null until then.
@@ -304,7 +304,7 @@ public sealed partial class MainForm2 : Form
     /// <summary>
     /// Starts with no upload progress and no usage shown.
     /// </summary>
-    private void OnProgressChanged()
+    private void ResetProgress()
     {
         progressBar.Value = 0;
         label13.Text = string.Empty;
@@ -313,7 +313,7 @@ public sealed partial class MainForm2 : Form
     /// <summary>
     /// Shows the service's latest usage report: the minutes of audio it has counted.
     /// </summary>
-    private void OnProgressChanged(int currency, int sourceLanguageType, int seconds, string usage, decimal minutes, int pending)
+    private void OnUsageReported(int currency, int sourceLanguageType, int seconds, string usage, decimal minutes, int pending)
     {
         BeginInvoke(new Action(() => label13.Text = string.Format("{0:0.00} min", minutes)));
     }
@@ -321,7 +321,7 @@ public sealed partial class MainForm2 : Form
     /// <summary>
     /// At start-up: makes the folders the window writes into and sets up the web view, once.
     /// </summary>
-    private void HandleWebEvent()
+    private void PrepareFoldersAndWebView()
     {
         Directory.CreateDirectory(Path.Combine(dataRoot, StringLookup.Get(1894693125)));
         Directory.CreateDirectory(Path.Combine(dataRoot, StringLookup.Get(1894693603)));
@@ -332,7 +332,7 @@ public sealed partial class MainForm2 : Form
     /// Converts the chosen media with ffmpeg into 16 kHz 16-bit mono PCM at inputPath, with a splash
     /// shown meanwhile, then runs the callback; a failed conversion shows ffmpeg's error instead.
     /// </summary>
-    private async void HandleWebEvent(string sourcePath, string inputPath, Func<string, Task> callback)
+    private async void ConvertMedia(string sourcePath, string inputPath, Func<string, Task> callback)
     {
         SplashForm splash = new SplashForm(LocalizedStrings.Converting());
         splash.Show(this);
@@ -370,7 +370,7 @@ public sealed partial class MainForm2 : Form
     /// <summary>
     /// Upload progress, reported from the sending thread.
     /// </summary>
-    private void HandleWebEvent(object sender, ProgressEventArgs e)
+    private void OnUploadProgress(object sender, ProgressEventArgs e)
     {
         BeginInvoke(new Action(() => progressBar.Value = (int)e.Percentage));
     }
