@@ -73,7 +73,7 @@ public sealed partial class ActivationForm : System.Windows.Forms.Form {
             System.Net.Http.HttpClientHandler handler = new System.Net.Http.HttpClientHandler();
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient(handler)) {
                 string url = ConfigStrings.GetActivationUrl();
-                System.Net.Http.StringContent content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject((object)request), System.Text.Encoding.UTF8, StringLookup.Get(1894692787));
+                System.Net.Http.StringContent content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, StringLookup.Get(1894692787));
                 string timestamp = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
                 client.DefaultRequestHeaders.Add(StringLookup.Get(1894692780), ApiConstants.ApiKey);
                 client.DefaultRequestHeaders.Add(StringLookup.Get(1894692762), timestamp);
@@ -119,7 +119,7 @@ public sealed partial class ActivationForm : System.Windows.Forms.Form {
                         detail = payload[StringLookup.Get(1894692733)].ToString();
                         conn = payload[StringLookup.Get(1894692704)].ToString();
                         SessionContext.SetUser(new LiveTranslator.Models.UserInfo() {
-UserId = userId, UserGuid = userGuid, ProductName = RuntimeConstants.GetProductName(), ProductVersion = RuntimeConstants.GetProductVersion(), Conn = conn.ToString(), Detail = detail.ToString(), DiscountCode = discountCode, Code = code, MacAddress = macAddress, ChargeModes = chargeModes });
+UserId = userId, UserGuid = userGuid, ProductName = RuntimeConstants.GetProductName(), ProductVersion = RuntimeConstants.GetProductVersion(), Conn = conn, Detail = detail, DiscountCode = discountCode, Code = code, MacAddress = macAddress, ChargeModes = chargeModes });
                         SaveInputs();
                         loadingLabel.Visible = true;
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

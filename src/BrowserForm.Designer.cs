@@ -9,7 +9,7 @@ partial class BrowserForm
         this.tempPanel = new Panel();
         this.pictureBox = new PictureBox();
         this.titleLabel = new Label();
-        this.txtOutput = new ReaLTaiizor.Controls.DungeonTextBox();
+        this.txtAddress = new ReaLTaiizor.Controls.DungeonTextBox();
         this.mainPanel = new Panel();
         this.WebView = new Microsoft.Web.WebView2.WinForms.WebView2();
         this.tempPanel.SuspendLayout();
@@ -26,13 +26,13 @@ partial class BrowserForm
         this.titleLabel.Location = new Point(48, 12);
         this.titleLabel.Text = "Licence agreement";
 
-        this.txtOutput.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.txtOutput.Location = new Point(8, 44);
-        this.txtOutput.Size = new Size(880, 23);
+        this.txtAddress.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        this.txtAddress.Location = new Point(8, 44);
+        this.txtAddress.Size = new Size(880, 23);
 
         this.tempPanel.Controls.Add(this.pictureBox);
         this.tempPanel.Controls.Add(this.titleLabel);
-        this.tempPanel.Controls.Add(this.txtOutput);
+        this.tempPanel.Controls.Add(this.txtAddress);
         this.tempPanel.Dock = DockStyle.Top;
         this.tempPanel.Size = new Size(900, 76);
 

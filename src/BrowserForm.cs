@@ -9,7 +9,7 @@ using Microsoft.Web.WebView2.Core;
 public partial class BrowserForm : Form
 {
     private IContainer components;
-    private ReaLTaiizor.Controls.DungeonTextBox txtOutput;
+    private ReaLTaiizor.Controls.DungeonTextBox txtAddress;
     private System.Windows.Forms.PictureBox pictureBox;
     private System.Windows.Forms.Panel mainPanel;
     private System.Windows.Forms.Panel tempPanel;
@@ -31,7 +31,7 @@ public partial class BrowserForm : Form
         // The call is not awaited, so the constructor returns before the browser is ready and
         // failures surface only through the message box.
         InitializeAsync();
-        txtOutput.KeyDown += OnEnterDown;
+        txtAddress.KeyDown += OnEnterDown;
         tempPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
     }
 
@@ -68,7 +68,7 @@ public partial class BrowserForm : Form
     {
         if (e.KeyCode == Keys.Enter)
         {
-            WebView.CoreWebView2?.Navigate(txtOutput.Text);
+            WebView.CoreWebView2?.Navigate(txtAddress.Text);
             e.Handled = true;
             e.SuppressKeyPress = true;
         }

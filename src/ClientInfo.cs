@@ -1,11 +1,11 @@
 public sealed class ClientInfo {
-    private string clientId;
-    private string clientName;
-    private string clientVersion;
-    private string machineCode;
+    private string paymentLink;
+    private string orderId;
+    private string paymentCode;
+    private string note;
 
-    public string PaymentLink { get { return clientId; } set { clientId = value; } }
-    public string OrderId { get { return clientName; } set { clientName = value; } }
-    public string PaymentCode { get { return clientVersion; } set { clientVersion = value; } }
-    public string Note { get { return machineCode; } set { machineCode = value; } }
+    public string PaymentLink { get { return paymentLink; } set { paymentLink = value; } }
+    public string OrderId { get { return orderId; } set { orderId = value; } }
+    public string PaymentCode { get { return paymentCode; } set { paymentCode = value; } }
+    public string Note { get { return note; } set { note = value; } }
 }

@@ -4,7 +4,7 @@ using System.Text.Json.Serialization;
 using System.Net.WebSockets;
 
 /// <summary>
-/// Holds a session id, the client info and a session token together.
+/// Holds a session id, the client info and a message together.
 /// </summary>
 public sealed class SessionInfo
 {
@@ -12,7 +12,7 @@ public sealed class SessionInfo
 
     private ClientInfo clientInfo;
 
-    private string sessionToken;
+    private string message;
 
     public SessionInfo()
     {
@@ -26,7 +26,7 @@ public sealed class SessionInfo
 
     public string Message
     {
-        get { return sessionToken; }
-        set { sessionToken = value; }
+        get { return message; }
+        set { message = value; }
     }
 }

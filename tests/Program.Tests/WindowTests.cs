@@ -120,7 +120,7 @@ public class WindowTests
             BrowserForm browser = Open<BrowserForm>(main, "menuItem4");
             var view = Ui.Get<WebView2>(browser, "WebView");
             await Ui.Until(() => view.CoreWebView2 != null);
-            TextBox address = Ui.Get<TextBox>(browser, "txtOutput");
+            TextBox address = Ui.Get<TextBox>(browser, "txtAddress");
             address.Text = new Uri(page).AbsoluteUri;
             Ui.Call(browser, "OnEnterDown", address, new KeyEventArgs(Keys.Enter));
             await Ui.Until(() => view.Text.Contains("Terms of use"));
