@@ -196,7 +196,7 @@ public sealed partial class RegisterForm : Form
                 // which the catch below reports as a failure after the success message.
                 var result = JsonConvert.DeserializeObject<UserInfo2>(responseContent);
                 MessageBox.Show(LocalizedStrings.RegistrationSucceeded(), LocalizedStrings.NoticeTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                var customSettings = new LiveTranslator.Models.UserInfo
+                var user = new LiveTranslator.Models.UserInfo
                 {
                     UserId = result.user_id,
                     UserGuid = result.user_guid,
@@ -206,7 +206,7 @@ public sealed partial class RegisterForm : Form
                 };
                 // The returned ids are stored only after a successful response; a failed
                 // registration leaves the saved session untouched.
-                SessionContext.SetUser(customSettings);
+                SessionContext.SetUser(user);
 
                 // Setting OK before closing lets the caller that opened this form as a dialog tell
                 // success from cancellation.
