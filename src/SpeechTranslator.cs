@@ -550,7 +550,7 @@ public sealed partial class SpeechTranslator
 
     public void SetUsageCallback(Action<int, int, int, string, decimal, int> usageCallback)
     {
-        usageCallback = usageCallback;
+        this.usageCallback = usageCallback;
     }
 
     private void CreateLogsFolder()

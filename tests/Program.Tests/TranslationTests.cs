@@ -97,6 +97,8 @@ public class TranslationTests : IDisposable
             await Ui.Until(() => File.Exists(targetLog));
             Assert.Equal(100, Ui.Get<ProgressBar>(form, "progressBar").Value);
             Assert.StartsWith(LocalizedStrings.TranscriptionCompleted(), Ui.Get<Label>(form, "fileInfoLabel").Text);
+            // The service's usage reports reach the window as minutes of audio.
+            await Ui.Until(() => Ui.Get<Label>(form, "label13").Text.EndsWith(" min"), 5);
             AssertTranslated(Path.Combine(StoragePaths.DataDirectory, StringLookup.Get(1894693603), "speech" + StringLookup.Get(1894693589)));
         });
     }
